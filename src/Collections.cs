@@ -1,0 +1,3 @@
+namespace Synedor.PDE.LanguageDSL
+{
+}
