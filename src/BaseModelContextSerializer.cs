@@ -23,7 +23,7 @@ namespace Synedor.PDE.LanguageDSL
 	/// Each DomainClass serializer pair will provide its own subclasses of BaseModelContextSerializer and
 	/// LanguageDSLSerializationBehavior that are available for global behaviors.
 	/// </summary>
-	public class BaseModelContextSerializer : Microsoft.VisualStudio.Modeling.NamedDomainElementSerializer
+	public class BaseModelContextSerializer : global::Synedor.PDE.LanguageDSL.NamedDomainElementSerializer
 	{
 		#region Constructors
 		/// <summary>

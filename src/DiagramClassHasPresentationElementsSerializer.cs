@@ -333,7 +333,7 @@ namespace Synedor.PDE.LanguageDSL
 				}
 				return new DiagramClassHasPresentationElements(partition,
 					new RoleAssignment[] {RoleAssignment.CreatePlaceholderRoleAssignment(DiagramClassHasPresentationElements.DiagramClassDomainRoleId),  RoleAssignment.CreatePlaceholderRoleAssignment(DiagramClassHasPresentationElements.PresentationElementClassDomainRoleId) },
-					new PropertyAssignment(ElementFactory.IdPropertyAssignment, newElementId));
+					new PropertyAssignment[] { new PropertyAssignment(ElementFactory.IdPropertyAssignment, newElementId) });
 			}
 			catch (System.ArgumentNullException)
 			{

@@ -349,7 +349,7 @@ namespace Synedor.PDE.LanguageDSL
 
                 return new DiagramTreeNodeReferencesPresentationElementClass(partition,
                     roleAssignments,
-                    new PropertyAssignment(ElementFactory.IdPropertyAssignment, id)
+                    new PropertyAssignment[] { new PropertyAssignment(ElementFactory.IdPropertyAssignment, id) }
                 );
             }
             catch (ArgumentNullException) 

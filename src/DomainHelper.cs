@@ -7,7 +7,7 @@ namespace Synedor.PDE.LanguageDSL
 	/// </summary>
 	/// <remarks>When customizing code generation, to substitute this implementation, modify the codegen overrides/templates to generate a serializer deriving from this class 
 	/// and an allow pointing to it from LanguageDSLDomainModel.SetCustomDomainModelSerializerType</remarks>
-	public abstract class EmbeddingDiagramNodeSerializerBase : global::Microsoft.VisualStudio.Modeling.DiagramTreeNodeSerializer
+	public abstract class EmbeddingDiagramNodeSerializerBase : global::Synedor.PDE.LanguageDSL.DiagramTreeNodeSerializer
 	{
 		/// <summary>
 		/// Lookup table of derived classes by their Xml tag.

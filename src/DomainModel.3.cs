@@ -94,7 +94,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// <summary>
 		/// Gets or sets TreeNodesEmbeddingRSNodes domain role TreeNode.
 		/// </summary>
-		[DomainRole(DomainRoleOrder.Source, PropertyName = "EmbeddingRSNodes", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.TreeNodeReferencesEmbeddingRSNodes/TreeNode.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkOnly, Multiplicity = Multiplicity.ZeroMany)]
+		[DomainRole(DomainRoleOrder.Source, PropertyName = "EmbeddingRSNodes", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.TreeNodeReferencesEmbeddingRSNodes/TreeNode.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkOnly, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroMany)]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.TreeNodeReferencesEmbeddingRSNodes/TreeNode.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.TreeNodeReferencesEmbeddingRSNodes/TreeNode.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DomainObjectId("b4272d7d-50d8-4027-a5a9-218418cca099")]
@@ -119,7 +119,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// <summary>
 		/// Gets or sets TreeNodesEmbeddingRSNodes domain role EmbeddingRSNode.
 		/// </summary>
-		[DomainRole(DomainRoleOrder.Target, PropertyName = "TreeNode", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.TreeNodeReferencesEmbeddingRSNodes/EmbeddingRSNode.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.DoNotPropagateCopy, Multiplicity = Multiplicity.One)]
+		[DomainRole(DomainRoleOrder.Target, PropertyName = "TreeNode", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.TreeNodeReferencesEmbeddingRSNodes/EmbeddingRSNode.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.DoNotPropagateCopy, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.One)]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.TreeNodeReferencesEmbeddingRSNodes/EmbeddingRSNode.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.TreeNodeReferencesEmbeddingRSNodes/EmbeddingRSNode.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DomainObjectId("323e88be-f638-4100-a271-8af4dad3bdaf")]
@@ -343,7 +343,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// Gets or sets EmbeddingNodesEmbeddingRSNode domain role EmbeddingRSNode.
 		/// Reference to EmbeddingRSNode made by EmbeddingNode.
 		/// </summary>
-		[DomainRole(DomainRoleOrder.Source, PropertyName = "EmbeddingNode", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.EmbeddingRSNodeReferencesEmbeddingNode/EmbeddingRSNode.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkOnly, Multiplicity = Multiplicity.One)]
+		[DomainRole(DomainRoleOrder.Source, PropertyName = "EmbeddingNode", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.EmbeddingRSNodeReferencesEmbeddingNode/EmbeddingRSNode.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkOnly, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.One)]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.EmbeddingRSNodeReferencesEmbeddingNode/EmbeddingRSNode.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.EmbeddingRSNodeReferencesEmbeddingNode/EmbeddingRSNode.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DomainObjectId("82218ca0-e059-4767-9a52-30398f3d24ce")]
@@ -367,7 +367,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// Gets or sets EmbeddingNodesEmbeddingRSNode domain role EmbeddingNode.
 		/// Reference to EmbeddingNode made by EmbeddingRSNode.
 		/// </summary>
-		[DomainRole(DomainRoleOrder.Target, PropertyName = "EmbeddingRSNode", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.EmbeddingRSNodeReferencesEmbeddingNode/EmbeddingNode.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.DoNotPropagateCopy, Multiplicity = Multiplicity.One)]
+		[DomainRole(DomainRoleOrder.Target, PropertyName = "EmbeddingRSNode", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.EmbeddingRSNodeReferencesEmbeddingNode/EmbeddingNode.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.DoNotPropagateCopy, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.One)]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.EmbeddingRSNodeReferencesEmbeddingNode/EmbeddingNode.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.EmbeddingRSNodeReferencesEmbeddingNode/EmbeddingNode.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DomainObjectId("6fc773cf-324b-49af-b3e7-5a3cf9a38b83")]

@@ -80,7 +80,7 @@ namespace Synedor.PDE.LanguageDSL
 		[DomainObjectId("d58a8335-d1e6-4039-b731-33c04494447d")]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.RelationshipShapeClassReferencesReferenceRelationship/RelationshipShapeClass.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.RelationshipShapeClassReferencesReferenceRelationship/RelationshipShapeClass.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
-		[DomainRole(DomainRoleOrder.Source, PropertyName="ReferenceRelationship", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.RelationshipShapeClassReferencesReferenceRelationship/RelationshipShapeClass.PropertyDisplayName", PropagatesCopy=PropagatesCopyOption.PropagatesCopyToLinkOnly, Multiplicity=Multiplicity.ZeroOne)]
+		[DomainRole(DomainRoleOrder.Source, PropertyName="ReferenceRelationship", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.RelationshipShapeClassReferencesReferenceRelationship/RelationshipShapeClass.PropertyDisplayName", PropagatesCopy=PropagatesCopyOption.PropagatesCopyToLinkOnly, Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroOne)]
 		[CategoryResource("Synedor.PDE.LanguageDSL.RelationshipShapeClassReferencesReferenceRelationship/RelationshipShapeClass.Category", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		public virtual global::Synedor.PDE.LanguageDSL.RelationshipShapeClass RelationshipShapeClass
 		{
@@ -105,7 +105,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// ReferenceRelationship domain property.
 		/// </summary>
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.RelationshipShapeClassReferencesReferenceRelationship/ReferenceRelationship.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
-		[DomainRole(DomainRoleOrder.Target, PropertyName="RelationshipShapeClasses", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.RelationshipShapeClassReferencesReferenceRelationship/ReferenceRelationship.PropertyDisplayName", PropagatesCopy=PropagatesCopyOption.DoNotPropagateCopy, Multiplicity=Multiplicity.ZeroMany)]
+		[DomainRole(DomainRoleOrder.Target, PropertyName="RelationshipShapeClasses", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.RelationshipShapeClassReferencesReferenceRelationship/ReferenceRelationship.PropertyDisplayName", PropagatesCopy=PropagatesCopyOption.DoNotPropagateCopy, Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroMany)]
 		[CategoryResource("Synedor.PDE.LanguageDSL.RelationshipShapeClassReferencesReferenceRelationship/ReferenceRelationship.Category", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.RelationshipShapeClassReferencesReferenceRelationship/ReferenceRelationship.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DomainObjectId("9e8f8df1-6733-4c35-a3cf-7840edb426f5")]
@@ -335,7 +335,7 @@ namespace Synedor.PDE.LanguageDSL
 		[DomainObjectId("bf66fc54-0a13-4766-865d-3e1990f59adf")]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.DomainModelTreeViewHasModelTreeNodes/DomainModelTreeView.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.DomainModelTreeViewHasModelTreeNodes/DomainModelTreeView.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
-		[DomainRole(DomainRoleOrder.Source, PropertyName="ModelTreeNodes", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DomainModelTreeViewHasModelTreeNodes/DomainModelTreeView.PropertyDisplayName", PropagatesCopy=PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, Multiplicity=Multiplicity.ZeroMany)]
+		[DomainRole(DomainRoleOrder.Source, PropertyName="ModelTreeNodes", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DomainModelTreeViewHasModelTreeNodes/DomainModelTreeView.PropertyDisplayName", PropagatesCopy=PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroMany)]
 		public virtual global::Synedor.PDE.LanguageDSL.DomainModelTreeView DomainModelTreeView
 		{
 			[global::System.Diagnostics.DebuggerStepThrough]
@@ -359,7 +359,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// </summary>
 		[DomainObjectId("b953332a-bb2d-4a82-b26c-4e9273a34a03")]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.DomainModelTreeViewHasModelTreeNodes/ModelTreeNode.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
-		[DomainRole(DomainRoleOrder.Target, PropertyName="EmbeddingModelTreeViewModel", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DomainModelTreeViewHasModelTreeNodes/ModelTreeNode.PropertyDisplayName", PropagatesDelete=true, PropagatesCopy=PropagatesCopyOption.DoNotPropagateCopy, Multiplicity=Multiplicity.One)]
+		[DomainRole(DomainRoleOrder.Target, PropertyName="EmbeddingModelTreeViewModel", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DomainModelTreeViewHasModelTreeNodes/ModelTreeNode.PropertyDisplayName", PropagatesDelete=true, PropagatesCopy=PropagatesCopyOption.DoNotPropagateCopy, Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.One)]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.DomainModelTreeViewHasModelTreeNodes/ModelTreeNode.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		public virtual global::Synedor.PDE.LanguageDSL.ModelTreeNode ModelTreeNode
 		{

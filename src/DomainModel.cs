@@ -11,7 +11,7 @@ namespace Synedor.PDE.LanguageDSL
 	[Microsoft.VisualStudio.Modeling.DomainModelOwnerAttribute(typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel))]
 	[global::System.CLSCompliant(true)]
 	[global::System.Diagnostics.DebuggerDisplay("{GetType().Name,nq} (Name = {namePropertyStorage})")]
-	public abstract class NamedDomainElement : global::Microsoft.VisualStudio.Modeling.DomainElement
+	public abstract class NamedDomainElement : global::Synedor.PDE.LanguageDSL.DomainElement
 	{
 		#region Constructor, domain class Id
 

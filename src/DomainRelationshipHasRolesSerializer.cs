@@ -387,7 +387,7 @@ namespace Synedor.PDE.LanguageDSL
 					partition,
 					new RoleAssignment[]{ RoleAssignment.CreatePlaceholderRoleAssignment(DomainRelationshipHasRoles.RelationshipDomainRoleId),
 						RoleAssignment.CreatePlaceholderRoleAssignment(DomainRelationshipHasRoles.RoleDomainRoleId)},
-					new PropertyAssignment(ElementFactory.IdPropertyAssignment, id));
+					new PropertyAssignment[] { new PropertyAssignment(ElementFactory.IdPropertyAssignment, id) });
 			}
 			catch (Exception e)
 			{

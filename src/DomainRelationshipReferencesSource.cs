@@ -88,7 +88,7 @@ namespace Synedor.PDE.LanguageDSL
         /// Gets or sets the domain role instance DomainRelationship which is related to this relationship instance through the 'Relationship' relationship.
         /// </summary>
         [global::Microsoft.VisualStudio.Modeling.DomainObjectIdAttribute("958d1f01-c506-4b4c-a023-0b31c4defc4a")]
-        [global::Microsoft.VisualStudio.Modeling.DomainRoleAttribute(global::Microsoft.VisualStudio.Modeling.DomainRoleOrder.SourceRole, PropertyName="Source", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DomainRelationshipReferencesSource/Relationship.PropertyDisplayName", PropagatesCopy=global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption.PropagatesCopyToLinkOnly, Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.One)]
+        [global::Microsoft.VisualStudio.Modeling.DomainRoleAttribute(global::Microsoft.VisualStudio.Modeling.DomainRoleOrder.Source, PropertyName="Source", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DomainRelationshipReferencesSource/Relationship.PropertyDisplayName", PropagatesCopy=global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption.PropagatesCopyToLinkOnly, Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.One)]
         [global::System.ComponentModel.ReadOnly(true)]
         [global::System.ComponentModel.Browsable(false)]
         [global::Microsoft.VisualStudio.Modeling.Design.DisplayNameResourceAttribute("Synedor.PDE.LanguageDSL.DomainRelationshipReferencesSource/Relationship.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
@@ -152,7 +152,7 @@ namespace Synedor.PDE.LanguageDSL
         /// Gets or sets the domain role instance DomainRole which is related to this relationship instance through the 'Role' relationship.
         /// </summary>
         [global::Microsoft.VisualStudio.Modeling.DomainObjectIdAttribute("47c3fd3c-4afc-4833-9a25-b1ec97712620")]
-        [global::Microsoft.VisualStudio.Modeling.DomainRoleAttribute(global::Microsoft.VisualStudio.Modeling.DomainRoleOrder.TargetRole, PropertyName="Relationship", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DomainRelationshipReferencesSource/Role.PropertyDisplayName", PropagatesCopy=global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption.DoNotPropagateCopy, Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.One)]
+        [global::Microsoft.VisualStudio.Modeling.DomainRoleAttribute(global::Microsoft.VisualStudio.Modeling.DomainRoleOrder.Target, PropertyName="Relationship", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DomainRelationshipReferencesSource/Role.PropertyDisplayName", PropagatesCopy=global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption.DoNotPropagateCopy, Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.One)]
         [global::System.ComponentModel.Browsable(false)]
         [global::Microsoft.VisualStudio.Modeling.Design.DisplayNameResourceAttribute("Synedor.PDE.LanguageDSL.DomainRelationshipReferencesSource/Role.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
         [global::Microsoft.VisualStudio.Modeling.Design.DescriptionResourceAttribute("Synedor.PDE.LanguageDSL.DomainRelationshipReferencesSource/Role.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]

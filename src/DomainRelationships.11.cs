@@ -70,7 +70,7 @@ namespace Synedor.PDE.LanguageDSL
         /// <summary>Gets the <see cref="LibraryModelContext"/> that participates in the source role.</summary>
         [DescriptionResource("Synedor.PDE.LanguageDSL.LibraryModelContextHasSerializationModel/LibraryModelContext.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
         [DisplayNameResource("Synedor.PDE.LanguageDSL.LibraryModelContextHasSerializationModel/LibraryModelContext.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
-        [DomainRole(DomainRoleOrder.Source, Multiplicity = Multiplicity.One, PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.LibraryModelContextHasSerializationModel/LibraryModelContext.PropertyDisplayName", PropertyName = "SerializationModel")]
+        [DomainRole(DomainRoleOrder.Source, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.One, PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.LibraryModelContextHasSerializationModel/LibraryModelContext.PropertyDisplayName", PropertyName = "SerializationModel")]
         [DomainObjectId("8e4274df-2039-4dcd-86c1-34377073efab")]
         public virtual global::Synedor.PDE.LanguageDSL.LibraryModelContext LibraryModelContext
         {
@@ -115,7 +115,7 @@ namespace Synedor.PDE.LanguageDSL
         /// <summary>Gets the <see cref="SerializationModel"/> that participates in the target role.</summary>
         [DescriptionResource("Synedor.PDE.LanguageDSL.LibraryModelContextHasSerializationModel/SerializationModel.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
         [DisplayNameResource("Synedor.PDE.LanguageDSL.LibraryModelContextHasSerializationModel/SerializationModel.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
-        [DomainRole(DomainRoleOrder.Target, Multiplicity = Multiplicity.One, PropagatesCopy = PropagatesCopyOption.DoNotPropagateCopy, PropagatesDelete = true, PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.LibraryModelContextHasSerializationModel/SerializationModel.PropertyDisplayName", PropertyName = "LibraryModelContext")]
+        [DomainRole(DomainRoleOrder.Target, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.One, PropagatesCopy = PropagatesCopyOption.DoNotPropagateCopy, PropagatesDelete = true, PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.LibraryModelContextHasSerializationModel/SerializationModel.PropertyDisplayName", PropertyName = "LibraryModelContext")]
         [DomainObjectId("a99854cf-f7f0-487e-aac7-5faedd18aa74")]
         public virtual global::Synedor.PDE.LanguageDSL.SerializationModel SerializationModel
         {
@@ -325,7 +325,7 @@ namespace Synedor.PDE.LanguageDSL
         /// <summary>Gets the <see cref="MetaModel"/> that participates in the source role.</summary>
         [DescriptionResource("Synedor.PDE.LanguageDSL.MetaModelHasPropertyGridEditors/MetaModel.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
         [DisplayNameResource("Synedor.PDE.LanguageDSL.MetaModelHasPropertyGridEditors/MetaModel.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
-        [DomainRole(DomainRoleOrder.Source, Multiplicity = Multiplicity.ZeroMany, PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.MetaModelHasPropertyGridEditors/MetaModel.PropertyDisplayName", PropertyName = "PropertyGridEditors")]
+        [DomainRole(DomainRoleOrder.Source, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroMany, PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.MetaModelHasPropertyGridEditors/MetaModel.PropertyDisplayName", PropertyName = "PropertyGridEditors")]
         [DomainObjectId("bf1b2138-f6e6-4035-ac7a-247df992a72c")]
         public virtual global::Synedor.PDE.LanguageDSL.MetaModel MetaModel
         {
@@ -377,7 +377,7 @@ namespace Synedor.PDE.LanguageDSL
         /// <summary>Gets the <see cref="PropertyGridEditor"/> that participates in the target role.</summary>
         [DescriptionResource("Synedor.PDE.LanguageDSL.MetaModelHasPropertyGridEditors/PropertyGridEditor.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
         [DisplayNameResource("Synedor.PDE.LanguageDSL.MetaModelHasPropertyGridEditors/PropertyGridEditor.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
-        [DomainRole(DomainRoleOrder.Target, Multiplicity = Multiplicity.One, PropagatesCopy = PropagatesCopyOption.DoNotPropagateCopy, PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.MetaModelHasPropertyGridEditors/PropertyGridEditor.PropertyDisplayName", PropagatesDelete = true, PropertyName = "MetaModel")]
+        [DomainRole(DomainRoleOrder.Target, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.One, PropagatesCopy = PropagatesCopyOption.DoNotPropagateCopy, PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.MetaModelHasPropertyGridEditors/PropertyGridEditor.PropertyDisplayName", PropagatesDelete = true, PropertyName = "MetaModel")]
         [DomainObjectId("b34e3af0-9c30-40d8-a34c-c585f9808df0")]
         public virtual global::Synedor.PDE.LanguageDSL.PropertyGridEditor PropertyGridEditor
         {

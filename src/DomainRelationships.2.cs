@@ -82,7 +82,7 @@ namespace Synedor.PDE.LanguageDSL
 		///  DiagramClassView. (Source domain role)
 		/// </summary>
 		[Microsoft.VisualStudio.Modeling.DomainObjectId("05c95da8-d38b-4ef6-989c-79e534bbe9fe")]
-		[Microsoft.VisualStudio.Modeling.DomainRole(Microsoft.VisualStudio.Modeling.DomainRoleOrder.Source, PropertyName="RootDiagramNodes", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DiagramClassViewHasRootDiagramNodes/DiagramClassView.PropertyDisplayName", PropagatesCopy=global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption.PropagateCopyToLinkAndOppositeRolePlayer, Multiplicity = Microsoft.VisualStudio.Modeling.Multiplicity.ZeroMany)]
+		[Microsoft.VisualStudio.Modeling.DomainRole(Microsoft.VisualStudio.Modeling.DomainRoleOrder.Source, PropertyName="RootDiagramNodes", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DiagramClassViewHasRootDiagramNodes/DiagramClassView.PropertyDisplayName", PropagatesCopy=global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, Multiplicity = Microsoft.VisualStudio.Modeling.Multiplicity.ZeroMany)]
 		[Microsoft.VisualStudio.Modeling.Design.DisplayNameResourceAttribute("Synedor.PDE.LanguageDSL.DiagramClassViewHasRootDiagramNodes/DiagramClassView.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[Microsoft.VisualStudio.Modeling.Design.DescriptionResourceAttribute("Synedor.PDE.LanguageDSL.DiagramClassViewHasRootDiagramNodes/DiagramClassView.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		public virtual global::Synedor.PDE.LanguageDSL.DiagramClassView DiagramClassView
@@ -359,7 +359,7 @@ namespace Synedor.PDE.LanguageDSL
 		///  Parent. (Source domain role)
 		/// </summary>
 		[Microsoft.VisualStudio.Modeling.DomainObjectId("312d2c8a-3fcc-47ba-b419-a9a7f605b8bc")]
-		[Microsoft.VisualStudio.Modeling.DomainRole(Microsoft.VisualStudio.Modeling.DomainRoleOrder.Source, PropertyName="Children", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.SerializationClassReferencesChildren/Parent.PropertyDisplayName", PropagatesCopy=Microsoft.VisualStudio.Modeling.PropagatesCopyOption.PropagateCopyToLinkOnly, Multiplicity = Microsoft.VisualStudio.Modeling.Multiplicity.ZeroMany)]
+		[Microsoft.VisualStudio.Modeling.DomainRole(Microsoft.VisualStudio.Modeling.DomainRoleOrder.Source, PropertyName="Children", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.SerializationClassReferencesChildren/Parent.PropertyDisplayName", PropagatesCopy=Microsoft.VisualStudio.Modeling.PropagatesCopyOption.PropagatesCopyToLinkOnly, Multiplicity = Microsoft.VisualStudio.Modeling.Multiplicity.ZeroMany)]
 		[Microsoft.VisualStudio.Modeling.Design.DisplayNameResourceAttribute("Synedor.PDE.LanguageDSL.SerializationClassReferencesChildren/Parent.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[Microsoft.VisualStudio.Modeling.Design.DescriptionResourceAttribute("Synedor.PDE.LanguageDSL.SerializationClassReferencesChildren/Parent.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		public virtual global::Synedor.PDE.LanguageDSL.SerializationClass Parent

@@ -86,7 +86,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// </summary>
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.ReferenceRSNodeReferencesReferenceNode/ReferenceRSNode.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.ReferenceRSNodeReferencesReferenceNode/ReferenceRSNode.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
-		[Microsoft.VisualStudio.Modeling.DomainRole(DomainRoleOrder.Source, PropertyName="ReferenceNode", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.ReferenceRSNodeReferencesReferenceNode/ReferenceRSNode.PropertyDisplayName", Multiplicity=Multiplicity.One, PropagatesCopy=PropagatesCopyOption.PropagatesCopyToLinkOnly)]
+		[Microsoft.VisualStudio.Modeling.DomainRole(DomainRoleOrder.Source, PropertyName="ReferenceNode", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.ReferenceRSNodeReferencesReferenceNode/ReferenceRSNode.PropertyDisplayName", Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.One, PropagatesCopy=PropagatesCopyOption.PropagatesCopyToLinkOnly)]
 		[DomainObjectId("880b9e0e-bb7e-41c3-88ca-4e7dd878c096")]
 		public virtual global::Synedor.PDE.LanguageDSL.ReferenceRSNode ReferenceRSNode
 		{
@@ -133,7 +133,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// </summary>
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.ReferenceRSNodeReferencesReferenceNode/ReferenceNode.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.ReferenceRSNodeReferencesReferenceNode/ReferenceNode.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
-		[Microsoft.VisualStudio.Modeling.DomainRole(DomainRoleOrder.Target, PropertyName="ReferenceRSNode", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.ReferenceRSNodeReferencesReferenceNode/ReferenceNode.PropertyDisplayName", Multiplicity=Multiplicity.One, PropagatesCopy=PropagatesCopyOption.DoNotPropagateCopy)]
+		[Microsoft.VisualStudio.Modeling.DomainRole(DomainRoleOrder.Target, PropertyName="ReferenceRSNode", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.ReferenceRSNodeReferencesReferenceNode/ReferenceNode.PropertyDisplayName", Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.One, PropagatesCopy=PropagatesCopyOption.DoNotPropagateCopy)]
 		[DomainObjectId("a5acec03-25c5-4e67-910d-3b51221d2f16")]
 		public virtual global::Synedor.PDE.LanguageDSL.ReferenceNode ReferenceNode
 		{
@@ -348,7 +348,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// </summary>
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.TreeNodeReferencesShapeClassNodes/TreeNode.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.TreeNodeReferencesShapeClassNodes/TreeNode.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
-		[Microsoft.VisualStudio.Modeling.DomainRole(DomainRoleOrder.Source, PropertyName="ShapeClassNodes", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.TreeNodeReferencesShapeClassNodes/TreeNode.PropertyDisplayName", Multiplicity=Multiplicity.ZeroMany, PropagatesCopy=PropagatesCopyOption.PropagatesCopyToLinkOnly)]
+		[Microsoft.VisualStudio.Modeling.DomainRole(DomainRoleOrder.Source, PropertyName="ShapeClassNodes", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.TreeNodeReferencesShapeClassNodes/TreeNode.PropertyDisplayName", Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroMany, PropagatesCopy=PropagatesCopyOption.PropagatesCopyToLinkOnly)]
 		[DomainObjectId("c58499b1-a286-4e1c-9ef0-54c59f074820")]
 		public virtual global::Synedor.PDE.LanguageDSL.TreeNode TreeNode
 		{
@@ -406,7 +406,7 @@ namespace Synedor.PDE.LanguageDSL
 		[DomainObjectId("c2dec63f-8892-46e7-891c-d9b2548aa550")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.TreeNodeReferencesShapeClassNodes/ShapeClassNode.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.TreeNodeReferencesShapeClassNodes/ShapeClassNode.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
-		[Microsoft.VisualStudio.Modeling.DomainRole(DomainRoleOrder.Target, PropertyName="TreeNode", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.TreeNodeReferencesShapeClassNodes/ShapeClassNode.PropertyDisplayName", Multiplicity=Multiplicity.One, PropagatesCopy=PropagatesCopyOption.DoNotPropagateCopy)]
+		[Microsoft.VisualStudio.Modeling.DomainRole(DomainRoleOrder.Target, PropertyName="TreeNode", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.TreeNodeReferencesShapeClassNodes/ShapeClassNode.PropertyDisplayName", Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.One, PropagatesCopy=PropagatesCopyOption.DoNotPropagateCopy)]
 		public virtual global::Synedor.PDE.LanguageDSL.ShapeClassNode ShapeClassNode
 		{
 			[DebuggerStepThrough]

@@ -83,7 +83,7 @@ namespace Synedor.PDE.LanguageDSL
         /// DomainRole SerializationClass.
         /// </summary>
 		[DomainObjectId("f0dd50f3-281f-45a2-bedb-5e855a477318")]
-		[DomainRole(DomainRoleOrder.Source, PropertyName = "Properties", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.SerializationClassHasProperties/SerializationClass.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, Multiplicity = Multiplicity.ZeroMany)]
+		[DomainRole(DomainRoleOrder.Source, PropertyName = "Properties", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.SerializationClassHasProperties/SerializationClass.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroMany)]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.SerializationClassHasProperties/SerializationClass.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.SerializationClassHasProperties/SerializationClass.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		public virtual Synedor.PDE.LanguageDSL.SerializationClass SerializationClass
@@ -142,7 +142,7 @@ namespace Synedor.PDE.LanguageDSL
         /// DomainRole SerializedDomainProperty.
         /// </summary>
 		[DomainObjectId("30dd8c4a-b599-4268-b140-41da77d59082")]
-		[DomainRole(DomainRoleOrder.Target, PropertyName = "SerializationClass", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.SerializationClassHasProperties/SerializedDomainProperty.PropertyDisplayName", PropagatesDelete = true, PropagatesCopy = PropagatesCopyOption.DoNotPropagateCopy, Multiplicity = Multiplicity.One)]
+		[DomainRole(DomainRoleOrder.Target, PropertyName = "SerializationClass", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.SerializationClassHasProperties/SerializedDomainProperty.PropertyDisplayName", PropagatesDelete = true, PropagatesCopy = PropagatesCopyOption.DoNotPropagateCopy, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.One)]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.SerializationClassHasProperties/SerializedDomainProperty.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.SerializationClassHasProperties/SerializedDomainProperty.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		public virtual Synedor.PDE.LanguageDSL.SerializedDomainProperty SerializedDomainProperty
@@ -389,7 +389,7 @@ namespace Synedor.PDE.LanguageDSL
         /// DomainRole Credits.
         /// </summary>
 		[DomainObjectId("734a93e0-0d7b-403f-8732-0353698fd8ed")]
-		[DomainRole(DomainRoleOrder.Source, PropertyName = "CreditItems", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.CreditsHasCreditItems/Credits.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, Multiplicity = Multiplicity.ZeroMany)]
+		[DomainRole(DomainRoleOrder.Source, PropertyName = "CreditItems", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.CreditsHasCreditItems/Credits.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroMany)]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.CreditsHasCreditItems/Credits.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.CreditsHasCreditItems/Credits.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		public virtual Synedor.PDE.LanguageDSL.Credits Credits
@@ -444,7 +444,7 @@ namespace Synedor.PDE.LanguageDSL
         /// DomainRole CreditItem.
         /// </summary>
 		[DomainObjectId("b6c01631-b5a1-4e48-9992-2ab595cf3cb9")]
-		[DomainRole(DomainRoleOrder.Target, PropertyName = "Credits", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.CreditsHasCreditItems/CreditItem.PropertyDisplayName", PropagatesDelete = true, PropagatesCopy = PropagatesCopyOption.DoNotPropagateCopy, Multiplicity = Multiplicity.One)]
+		[DomainRole(DomainRoleOrder.Target, PropertyName = "Credits", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.CreditsHasCreditItems/CreditItem.PropertyDisplayName", PropagatesDelete = true, PropagatesCopy = PropagatesCopyOption.DoNotPropagateCopy, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.One)]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.CreditsHasCreditItems/CreditItem.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.CreditsHasCreditItems/CreditItem.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		public virtual Synedor.PDE.LanguageDSL.CreditItem CreditItem

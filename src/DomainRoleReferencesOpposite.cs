@@ -77,7 +77,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// <summary>
 		/// DomainRelationship DomainRoleReferencesOpposite.SourceDomainRole link to global::Synedor.PDE.LanguageDSL.DomainRole.
 		/// </summary>
-		[global::Microsoft.VisualStudio.Modeling.DomainRole(global::Microsoft.VisualStudio.Modeling.DomainRoleOrder.Source, PropertyName = "Opposite", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.DomainRoleReferencesOpposite/SourceDomainRole.PropertyDisplayName", PropagatesCopy = global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption.PropagateCopyToLinkOnly, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.One)]
+		[global::Microsoft.VisualStudio.Modeling.DomainRole(global::Microsoft.VisualStudio.Modeling.DomainRoleOrder.Source, PropertyName = "Opposite", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.DomainRoleReferencesOpposite/SourceDomainRole.PropertyDisplayName", PropagatesCopy = global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption.PropagatesCopyToLinkOnly, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.One)]
 		[global::System.ComponentModel.Browsable(false)]
 		[Microsoft.VisualStudio.Modeling.DomainObjectId("8DBB213B-475B-47C0-BA7D-17A0F763CF3C")]
 		[global::Microsoft.VisualStudio.Modeling.Design.DescriptionResource("Synedor.PDE.LanguageDSL.DomainRoleReferencesOpposite/SourceDomainRole.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]

@@ -181,7 +181,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// </summary>
 		/// <value>DomainType instance.</value>
 		
-		[Microsoft.VisualStudio.Modeling.DomainRole(Microsoft.VisualStudio.Modeling.DomainRoleOrder.Source, PropertyName="PropertyGridEditor", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DomainTypeReferencesPropertyGridEditor/DomainType.PropertyDisplayName", Multiplicity=Microsoft.VisualStudio.Modeling.Multiplicity.ZeroOne, PropagatesCopy=Microsoft.VisualStudio.Modeling.PropagatesCopyOption.PropagateCopyToLinkOnly)]
+		[Microsoft.VisualStudio.Modeling.DomainRole(Microsoft.VisualStudio.Modeling.DomainRoleOrder.Source, PropertyName="PropertyGridEditor", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DomainTypeReferencesPropertyGridEditor/DomainType.PropertyDisplayName", Multiplicity=Microsoft.VisualStudio.Modeling.Multiplicity.ZeroOne, PropagatesCopy=Microsoft.VisualStudio.Modeling.PropagatesCopyOption.PropagatesCopyToLinkOnly)]
 		[Microsoft.VisualStudio.Modeling.DomainObjectId("b2028587-5bee-466f-a7cb-6ea98b9530fd")]		
 		[Microsoft.VisualStudio.Modeling.Design.DisplayNameResource("Synedor.PDE.LanguageDSL.DomainTypeReferencesPropertyGridEditor/DomainType.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[Microsoft.VisualStudio.Modeling.Design.CategoryResource("Synedor.PDE.LanguageDSL.DomainTypeReferencesPropertyGridEditor/DomainType.Category", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]

@@ -104,7 +104,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// Gets or sets the ExternViewContext in the ExternModelContext domain role of this ExternViewContextReferencesExternModelContext.
 		/// </summary>
 		[DomainObjectId("f2410fc8-c7f3-4dcb-acc2-2d08b2ff03de")]
-		[DomainRole(DomainRoleOrder.Source, PropertyName = "ExternModelContext", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.ExternViewContextReferencesExternModelContext/ExternViewContext.PropertyDisplayName", Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.One, PropagatesCopy = PropagatesCopyOption.PropagateCopyToLinkOnly)]
+		[DomainRole(DomainRoleOrder.Source, PropertyName = "ExternModelContext", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.ExternViewContextReferencesExternModelContext/ExternViewContext.PropertyDisplayName", Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.One, PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkOnly)]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.ExternViewContextReferencesExternModelContext/ExternViewContext.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.ExternViewContextReferencesExternModelContext/ExternViewContext.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		public virtual global::Synedor.PDE.LanguageDSL.ExternViewContext ExternViewContext

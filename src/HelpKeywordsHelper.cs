@@ -134,6 +134,7 @@ namespace Synedor.PDE.LanguageDSL
         /// <summary>
         /// Singleton instance
         /// </summary>
-        public static LanguageDSLHelpKeywordHelper Instance { get { return null; } }
+        public static LanguageDSLHelpKeywordHelper Instance { get { return instance; } }
+        private static readonly LanguageDSLHelpKeywordHelper instance = new LanguageDSLHelpKeywordHelper();
     }
 }

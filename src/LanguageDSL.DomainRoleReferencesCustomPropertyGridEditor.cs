@@ -84,7 +84,7 @@ namespace Synedor.PDE.LanguageDSL
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.DomainRoleReferencesCustomPropertyGridEditor/DomainRole.DisplayName", typeof(LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[CategoryResource("Synedor.PDE.LanguageDSL.DomainRoleReferencesCustomPropertyGridEditor/DomainRole.Category", typeof(LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.DomainRoleReferencesCustomPropertyGridEditor/DomainRole.Description", typeof(LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
-		[DomainRole(DomainRoleOrder.Source, PropertyName="CustomPropertyGridEditor", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DomainRoleReferencesCustomPropertyGridEditor/DomainRole.PropertyDisplayName", Multiplicity=Multiplicity.ZeroOne, PropagatesCopy=PropagatesCopyOption.PropagatesCopyToLinkOnly)]
+		[DomainRole(DomainRoleOrder.Source, PropertyName="CustomPropertyGridEditor", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DomainRoleReferencesCustomPropertyGridEditor/DomainRole.PropertyDisplayName", Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroOne, PropagatesCopy=PropagatesCopyOption.PropagatesCopyToLinkOnly)]
 		[DomainObjectId("afb8ced2-f3cf-4f71-8f32-dff5a09a4b6e")]
 		public virtual DomainRole DomainRole
 		{
@@ -120,7 +120,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// <value>The DomainRole PropertyGridEditor instance.</value>
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.DomainRoleReferencesCustomPropertyGridEditor/PropertyGridEditor.DisplayName", typeof(LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.DomainRoleReferencesCustomPropertyGridEditor/PropertyGridEditor.Description", typeof(LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
-		[DomainRole(DomainRoleOrder.Target, PropertyName="DomainRoles", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DomainRoleReferencesCustomPropertyGridEditor/PropertyGridEditor.PropertyDisplayName", Multiplicity=Multiplicity.ZeroMany, PropagatesCopy=PropagatesCopyOption.DoNotPropagateCopy)]
+		[DomainRole(DomainRoleOrder.Target, PropertyName="DomainRoles", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DomainRoleReferencesCustomPropertyGridEditor/PropertyGridEditor.PropertyDisplayName", Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroMany, PropagatesCopy=PropagatesCopyOption.DoNotPropagateCopy)]
 		[DomainObjectId("521f383a-5e18-4ec8-a263-1ef9aa7b0ae8")]
 		public virtual PropertyGridEditor PropertyGridEditor
 		{

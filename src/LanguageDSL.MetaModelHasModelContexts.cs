@@ -83,7 +83,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// <value>The DomainRole MetaModel instance.</value>
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.MetaModelHasModelContexts/MetaModel.DisplayName", typeof(LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.MetaModelHasModelContexts/MetaModel.Description", typeof(LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
-		[DomainRole(DomainRoleOrder.Source, PropertyName="ModelContexts", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.MetaModelHasModelContexts/MetaModel.PropertyDisplayName", Multiplicity=Multiplicity.ZeroMany, PropagatesCopy=PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer)]
+		[DomainRole(DomainRoleOrder.Source, PropertyName="ModelContexts", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.MetaModelHasModelContexts/MetaModel.PropertyDisplayName", Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroMany, PropagatesCopy=PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer)]
 		[DomainObjectId("3516563e-6b5c-434e-9b14-ed57ce049aee")]
 		public virtual MetaModel MetaModel
 		{
@@ -131,7 +131,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// <value>The DomainRole BaseModelContext instance.</value>
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.MetaModelHasModelContexts/BaseModelContext.DisplayName", typeof(LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.MetaModelHasModelContexts/BaseModelContext.Description", typeof(LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
-		[DomainRole(DomainRoleOrder.Target, PropertyName="MetaModel", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.MetaModelHasModelContexts/BaseModelContext.PropertyDisplayName", Multiplicity=Multiplicity.One, PropagatesCopy=PropagatesCopyOption.DoNotPropagateCopy, PropagatesDelete = true)]
+		[DomainRole(DomainRoleOrder.Target, PropertyName="MetaModel", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.MetaModelHasModelContexts/BaseModelContext.PropertyDisplayName", Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.One, PropagatesCopy=PropagatesCopyOption.DoNotPropagateCopy, PropagatesDelete = true)]
 		[DomainObjectId("9de0ada7-baac-4086-a5b6-f170f4260cd2")]
 		public virtual BaseModelContext BaseModelContext
 		{

@@ -83,7 +83,7 @@ namespace Synedor.PDE.LanguageDSL
 		[DomainRole(DomainRoleOrder.Source,
 			PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.SerializedDomainRoleReferencesSerializationClass/SerializedDomainRole.PropertyDisplayName",
 			PropertyName = "SerializationClass",
-			Multiplicity = Multiplicity.One,
+			Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.One,
 			PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkOnly
 		)]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.SerializedDomainRoleReferencesSerializationClass/SerializedDomainRole.DisplayName", typeof(LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
@@ -143,7 +143,7 @@ namespace Synedor.PDE.LanguageDSL
 		[DomainRole(DomainRoleOrder.Target,
 			PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.SerializedDomainRoleReferencesSerializationClass/SerializationClass.PropertyDisplayName",
 			PropertyName = "SerializedDomainRole",
-			Multiplicity = Multiplicity.One,
+			Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.One,
 			PropagatesCopy = PropagatesCopyOption.DoNotPropagateCopy
 		)]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.SerializedDomainRoleReferencesSerializationClass/SerializationClass.DisplayName", typeof(LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
@@ -394,7 +394,7 @@ namespace Synedor.PDE.LanguageDSL
 		[DomainRole(DomainRoleOrder.Source,
 			PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.SerializationModelHasChildren/SerializationModel.PropertyDisplayName",
 			PropertyName = "Children",
-			Multiplicity = Multiplicity.ZeroMany,
+			Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroMany,
 			PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer
 		)]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.SerializationModelHasChildren/SerializationModel.DisplayName", typeof(LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
@@ -439,7 +439,7 @@ namespace Synedor.PDE.LanguageDSL
 		[DomainRole(DomainRoleOrder.Target,
 			PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.SerializationModelHasChildren/SerializationClass.PropertyDisplayName",
 			PropertyName = "SerializationModel",
-			Multiplicity = Multiplicity.ZeroOne,
+			Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroOne,
 			PropagatesDelete = true,
 			PropagatesCopy = PropagatesCopyOption.DoNotPropagateCopy
 		)]

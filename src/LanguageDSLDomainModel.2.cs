@@ -82,7 +82,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// <summary>
 		/// Gets or sets the DomainProperty of this DomainPropertyReferencesType.
 		/// </summary>
-		[global::Microsoft.VisualStudio.Modeling.DomainRoleAttribute(global::Microsoft.VisualStudio.Modeling.DomainRoleOrder.Source, PropertyName="Type", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DomainPropertyReferencesType/DomainProperty.PropertyDisplayName", PropagatesCopy=global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption.PropagateCopyToLinkOnly, Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroOne)]
+		[global::Microsoft.VisualStudio.Modeling.DomainRoleAttribute(global::Microsoft.VisualStudio.Modeling.DomainRoleOrder.Source, PropertyName="Type", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DomainPropertyReferencesType/DomainProperty.PropertyDisplayName", PropagatesCopy=global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption.PropagatesCopyToLinkOnly, Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroOne)]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]
 		[global::Microsoft.VisualStudio.Modeling.DomainObjectIdAttribute("5d3c3e12-fc4a-48b3-9395-1ce2dee9a432")]
 		[global::Microsoft.VisualStudio.Modeling.Design.DisplayNameResourceAttribute("Synedor.PDE.LanguageDSL.DomainPropertyReferencesType/DomainProperty.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
@@ -356,7 +356,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// <summary>
 		/// Gets or sets the DiagramClassView of this DiagramClassViewReferencesDiagramClass.
 		/// </summary>
-		[global::Microsoft.VisualStudio.Modeling.DomainRoleAttribute(global::Microsoft.VisualStudio.Modeling.DomainRoleOrder.Source, PropertyName="DiagramClass", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DiagramClassViewReferencesDiagramClass/DiagramClassView.PropertyDisplayName", PropagatesCopy=global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption.PropagateCopyToLinkOnly, Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroOne)]
+		[global::Microsoft.VisualStudio.Modeling.DomainRoleAttribute(global::Microsoft.VisualStudio.Modeling.DomainRoleOrder.Source, PropertyName="DiagramClass", PropertyDisplayNameKey="Synedor.PDE.LanguageDSL.DiagramClassViewReferencesDiagramClass/DiagramClassView.PropertyDisplayName", PropagatesCopy=global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption.PropagatesCopyToLinkOnly, Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroOne)]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]
 		[global::Microsoft.VisualStudio.Modeling.DomainObjectIdAttribute("8c8a1c7d-9378-42cd-a323-e29aaa50a19e")]
 		[global::Microsoft.VisualStudio.Modeling.Design.DisplayNameResourceAttribute("Synedor.PDE.LanguageDSL.DiagramClassViewReferencesDiagramClass/DiagramClassView.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]

@@ -330,7 +330,7 @@ namespace Synedor.PDE.LanguageDSL
 					new RoleAssignment[] { 
 						RoleAssignment.CreatePlaceholderRoleAssignment(LibraryModelContextHasDiagramClasses.LibraryModelContextDomainRoleId),
 						RoleAssignment.CreatePlaceholderRoleAssignment(LibraryModelContextHasDiagramClasses.DiagramClassDomainRoleId) },
-					new PropertyAssignment(ElementFactory.IdPropertyAssignment, id));
+					new PropertyAssignment[] { new PropertyAssignment(ElementFactory.IdPropertyAssignment, id) });
 			}
 			catch (System.ArgumentNullException)
 			{

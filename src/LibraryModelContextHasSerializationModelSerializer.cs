@@ -368,8 +368,8 @@ namespace Synedor.PDE.LanguageDSL
 		/// </summary>
 		private void ConstructDerivedClassesLookupTable(SerializationContext serializationContext, DomainDataDirectory domainDataDirectory)
 		{
-			Debug.Assert(derivedClasses == null);
-			derivedClasses = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
+			Debug.Assert(this.derivedClasses == null);
+			this.derivedClasses = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
 			DomainClassInfo baseClass = domainDataDirectory.GetDomainClass(LibraryModelContextHasSerializationModel.DomainClassId);
 			Debug.Assert(baseClass != null, "Cannot find DomainClassInfo for ModelRoot!");
 			ReadOnlyCollection<DomainClassInfo> derivedClasses = baseClass.AllDescendants;

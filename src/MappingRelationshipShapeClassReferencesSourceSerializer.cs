@@ -368,7 +368,7 @@ namespace Synedor.PDE.LanguageDSL
 				return new MappingRelationshipShapeClassReferencesSource(partition, new Microsoft.VisualStudio.Modeling.RoleAssignment[] {
 					Microsoft.VisualStudio.Modeling.RoleAssignment.CreatePlaceholderRoleAssignment(MappingRelationshipShapeClassReferencesSource.MappingRelationshipShapeClassDomainRoleId), 
 					Microsoft.VisualStudio.Modeling.RoleAssignment.CreatePlaceholderRoleAssignment(MappingRelationshipShapeClassReferencesSource.ReferenceRelationshipDomainRoleId)  },
-					new Microsoft.VisualStudio.Modeling.PropertyAssignment(Microsoft.VisualStudio.Modeling.ElementFactory.IdPropertyAssignment, id)); // Set new Id on the relationship.
+					new Microsoft.VisualStudio.Modeling.PropertyAssignment[] { new Microsoft.VisualStudio.Modeling.PropertyAssignment(Microsoft.VisualStudio.Modeling.ElementFactory.IdPropertyAssignment, id) }); // Set new Id on the relationship.
 
 			}
 			catch (System.ArgumentNullException)

@@ -374,7 +374,7 @@ namespace Synedor.PDE.LanguageDSL
 					new RoleAssignment[]{
 						RoleAssignment.CreatePlaceholderRoleAssignment(MetaModelHasMetaModelLibraries.MetaModelDomainRoleId),
 						RoleAssignment.CreatePlaceholderRoleAssignment(MetaModelHasMetaModelLibraries.MetaModelLibraryDomainRoleId)},
-				new PropertyAssignment(ElementFactory.IdPropertyAssignment, elementId));
+				new PropertyAssignment[] { new PropertyAssignment(ElementFactory.IdPropertyAssignment, elementId) });
 			}
 			catch(ArgumentNullException)
 			{

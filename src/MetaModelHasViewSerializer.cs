@@ -372,7 +372,7 @@ namespace Synedor.PDE.LanguageDSL
 				return new MetaModelHasView(
 					partition,
 					new RoleAssignment[] { RoleAssignment.CreatePlaceholderRoleAssignment(MetaModelHasView.MetaModelDomainRoleId), RoleAssignment.CreatePlaceholderRoleAssignment(MetaModelHasView.ViewDomainRoleId) },
-					new PropertyAssignment(ElementFactory.IdPropertyAssignment, id));
+					new PropertyAssignment[] { new PropertyAssignment(ElementFactory.IdPropertyAssignment, id) });
 			}
 			catch (ArgumentNullException)
 			{

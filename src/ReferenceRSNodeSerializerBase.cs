@@ -6,7 +6,7 @@ namespace Synedor.PDE.LanguageDSL
 	/// <summary>
 	/// Serializer ReferenceRSNodeSerializerBase for DomainClass ReferenceRSNode.
 	/// </summary>
-	public abstract partial class ReferenceRSNodeSerializerBase : global::Microsoft.VisualStudio.Modeling.ModelTreeNodeSerializer
+	public abstract partial class ReferenceRSNodeSerializerBase : global::Synedor.PDE.LanguageDSL.ModelTreeNodeSerializer
 	{
 		#region Constructor, Reset
 		/// <summary>

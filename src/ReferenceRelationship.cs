@@ -176,7 +176,6 @@ namespace Synedor.PDE.LanguageDSL
 		/// <summary>
 		/// Return the value of SerializationAttributeName domain property.
 		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
 		
 		[Microsoft.VisualStudio.Modeling.Design.DisplayNameResource("Synedor.PDE.LanguageDSL.ReferenceRelationship/SerializationAttributeName.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx"), Microsoft.VisualStudio.Modeling.Design.CategoryResource("Synedor.PDE.LanguageDSL.ReferenceRelationship/SerializationAttributeName.Category", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx"), Microsoft.VisualStudio.Modeling.Design.DescriptionResource("Synedor.PDE.LanguageDSL.ReferenceRelationship/SerializationAttributeName.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx"), global::System.ComponentModel.DefaultValue("link"), Microsoft.VisualStudio.Modeling.DomainObjectId("c85d2d0f-4828-4428-a41d-098758d09656")]
 		public global::System.String SerializationAttributeName
@@ -272,7 +271,6 @@ namespace Synedor.PDE.LanguageDSL
 		/// <summary>
 		/// Return the value of SerializationTargetName domain property.
 		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
 		
 		[Microsoft.VisualStudio.Modeling.Design.DescriptionResource("Synedor.PDE.LanguageDSL.ReferenceRelationship/SerializationTargetName.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx"), Microsoft.VisualStudio.Modeling.Design.CategoryResource("Synedor.PDE.LanguageDSL.ReferenceRelationship/SerializationTargetName.Category", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx"), Microsoft.VisualStudio.Modeling.Design.DisplayNameResource("Synedor.PDE.LanguageDSL.ReferenceRelationship/SerializationTargetName.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx"), global::System.ComponentModel.DefaultValue("TargetRef"), Microsoft.VisualStudio.Modeling.DomainObjectId("ba52bf04-f96d-4062-b3a0-36da3d8b7220")]
 		public global::System.String SerializationTargetName
@@ -363,7 +361,6 @@ namespace Synedor.PDE.LanguageDSL
 		/// <summary>
 		/// Return the value of SerializationSourceName domain property.
 		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
 		
 	[global::System.ComponentModel.DefaultValue("SourceRef"), Microsoft.VisualStudio.Modeling.Design.DescriptionResource("Synedor.PDE.LanguageDSL.ReferenceRelationship/SerializationSourceName.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx"), Microsoft.VisualStudio.Modeling.Design.CategoryResource("Synedor.PDE.LanguageDSL.ReferenceRelationship/SerializationSourceName.Category", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx"), Microsoft.VisualStudio.Modeling.Design.DisplayNameResource("Synedor.PDE.LanguageDSL.ReferenceRelationship/SerializationSourceName.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx"), Microsoft.VisualStudio.Modeling.DomainObjectId("524aed9b-b8b5-4c2c-9320-d87820d62cda")]
 	public global::System.String SerializationSourceName
@@ -454,7 +451,6 @@ namespace Synedor.PDE.LanguageDSL
 		/// <summary>
 		/// Return the value of PropagatesCopyToTarget domain property.
 		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
 		[Microsoft.VisualStudio.Modeling.Design.DisplayNameResource("Synedor.PDE.LanguageDSL.ReferenceRelationship/PropagatesCopyToTarget.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx"), Microsoft.VisualStudio.Modeling.Design.CategoryResource("Synedor.PDE.LanguageDSL.ReferenceRelationship/PropagatesCopyToTarget.Category", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx"), Microsoft.VisualStudio.Modeling.Design.DescriptionResource("Synedor.PDE.LanguageDSL.ReferenceRelationship/PropagatesCopyToTarget.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx"), global::System.ComponentModel.DefaultValue(true), Microsoft.VisualStudio.Modeling.DomainObjectId("2686aa09-14a5-4015-9ad9-18c6274d8ba2")]
 		public global::System.Boolean PropagatesCopyToTarget
 		{
@@ -545,7 +541,6 @@ namespace Synedor.PDE.LanguageDSL
 		/// <summary>
 		/// Return the value of PropagatesCopyToSource domain property.
 		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
 		
 		[Microsoft.VisualStudio.Modeling.DomainObjectId("2588218f-ca28-4aec-af92-9ab01cf5acd4"), Microsoft.VisualStudio.Modeling.Design.CategoryResource("Synedor.PDE.LanguageDSL.ReferenceRelationship/PropagatesCopyToSource.Category", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx"), Microsoft.VisualStudio.Modeling.Design.DisplayNameResource("Synedor.PDE.LanguageDSL.ReferenceRelationship/PropagatesCopyToSource.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx"), Microsoft.VisualStudio.Modeling.Design.DescriptionResource("Synedor.PDE.LanguageDSL.ReferenceRelationship/PropagatesCopyToSource.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 	public global::System.Boolean PropagatesCopyToSource
@@ -636,7 +631,6 @@ namespace Synedor.PDE.LanguageDSL
 		/// <summary>
 		/// Return the value of PropagatesCopyOnDeniedElementCopy domain property.
 		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
 		[Microsoft.VisualStudio.Modeling.Design.DisplayNameResource("Synedor.PDE.LanguageDSL.ReferenceRelationship/PropagatesCopyOnDeniedElementCopy.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx"), Microsoft.VisualStudio.Modeling.Design.CategoryResource("Synedor.PDE.LanguageDSL.ReferenceRelationship/PropagatesCopyOnDeniedElementCopy.Category", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx"), Microsoft.VisualStudio.Modeling.Design.DescriptionResource("Synedor.PDE.LanguageDSL.ReferenceRelationship/PropagatesCopyOnDeniedElementCopy.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx"), global::System.ComponentModel.DefaultValue(true), Microsoft.VisualStudio.Modeling.DomainObjectId("0f3bc43f-8ea7-4048-9d0b-27ee48bf29b1")]
 		public global::System.Boolean PropagatesCopyOnDeniedElementCopy
 		{

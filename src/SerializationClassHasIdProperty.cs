@@ -79,7 +79,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// <value>This domain role has to be implemented by the SerializationClassHasIdProperty relationship's source domain element.</value>
 		[Microsoft.VisualStudio.Modeling.Design.DisplayNameResource("Synedor.PDE.LanguageDSL.SerializationClassHasIdProperty/SerializationClass.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[Microsoft.VisualStudio.Modeling.Design.DescriptionResource("Synedor.PDE.LanguageDSL.SerializationClassHasIdProperty/SerializationClass.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
-		[Microsoft.VisualStudio.Modeling.DomainRole(Microsoft.VisualStudio.Modeling.DomainRoleOrder.Source, PropertyName = "IdProperty", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.SerializationClassHasIdProperty/SerializationClass.PropertyDisplayName", PropagatesCopy = Microsoft.VisualStudio.Modeling.PropagatesCopyOption.PropagateCopyToLinkAndOppositeRolePlayer, Multiplicity = Microsoft.VisualStudio.Modeling.Multiplicity.One)]
+		[Microsoft.VisualStudio.Modeling.DomainRole(Microsoft.VisualStudio.Modeling.DomainRoleOrder.Source, PropertyName = "IdProperty", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.SerializationClassHasIdProperty/SerializationClass.PropertyDisplayName", PropagatesCopy = Microsoft.VisualStudio.Modeling.PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, Multiplicity = Microsoft.VisualStudio.Modeling.Multiplicity.One)]
 		[Microsoft.VisualStudio.Modeling.DomainObjectId("ed4d4b8f-ad48-4664-a519-86a7104ecec6")]
 		public virtual global::Synedor.PDE.LanguageDSL.SerializationClass SerializationClass
 		{

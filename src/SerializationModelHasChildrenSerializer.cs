@@ -304,7 +304,7 @@ namespace Synedor.PDE.LanguageDSL
                 // element; the Id is set through the factory property assignment so the link keeps
                 // the identity read from the file.
                 return new SerializationModelHasChildren(partition, new RoleAssignment[] {RoleAssignment.CreatePlaceholderRoleAssignment(SerializationModelHasChildren.SerializationModelDomainRoleId), RoleAssignment.CreatePlaceholderRoleAssignment(SerializationModelHasChildren.SerializationClassDomainRoleId)},
-                    new PropertyAssignment(ElementFactory.IdPropertyAssignment, id)
+                    new PropertyAssignment[] { new PropertyAssignment(ElementFactory.IdPropertyAssignment, id) }
                 );
             }
             catch (ArgumentNullException)

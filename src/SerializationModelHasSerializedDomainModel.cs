@@ -77,7 +77,7 @@ namespace Synedor.PDE.LanguageDSL {
 		/// <remarks>This role is owned by the relationship type SerializationModelHasSerializedDomainModel.</remarks>
 		[DescriptionResource("Synedor.PDE.LanguageDSL.SerializationModelHasSerializedDomainModel/SerializationModel.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DomainObjectId("8a1350bd-7441-4556-b194-8793a5d79bf1")]
-		[DomainRole(DomainRoleOrder.SourceRole, PropertyName = "SerializedDomainModel", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.SerializationModelHasSerializedDomainModel/SerializationModel.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, Multiplicity = Multiplicity.One)]
+		[DomainRole(DomainRoleOrder.Source, PropertyName = "SerializedDomainModel", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.SerializationModelHasSerializedDomainModel/SerializationModel.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.One)]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.SerializationModelHasSerializedDomainModel/SerializationModel.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		public virtual global::Synedor.PDE.LanguageDSL.SerializationModel SerializationModel {
 			[System.Diagnostics.DebuggerStepThrough]
@@ -125,7 +125,7 @@ namespace Synedor.PDE.LanguageDSL {
 		/// <remarks>This role is owned by the relationship type SerializationModelHasSerializedDomainModel.</remarks>
 		[DescriptionResource("Synedor.PDE.LanguageDSL.SerializationModelHasSerializedDomainModel/SerializedDomainModel.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DomainObjectId("12700d9b-d15e-48cb-85e0-59df3696ec34")]
-		[DomainRole(DomainRoleOrder.TargetRole, PropertyName = "Model", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.SerializationModelHasSerializedDomainModel/SerializedDomainModel.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.DoNotPropagateCopy, Multiplicity = Multiplicity.One, PropagatesDelete = true)]
+		[DomainRole(DomainRoleOrder.Target, PropertyName = "Model", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.SerializationModelHasSerializedDomainModel/SerializedDomainModel.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.DoNotPropagateCopy, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.One, PropagatesDelete = true)]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.SerializationModelHasSerializedDomainModel/SerializedDomainModel.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		public virtual global::Synedor.PDE.LanguageDSL.SerializedDomainModel SerializedDomainModel {
 			[System.Diagnostics.DebuggerStepThrough]

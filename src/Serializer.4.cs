@@ -400,7 +400,7 @@ namespace Synedor.PDE.LanguageDSL
 				                                            RoleAssignment.CreatePlaceholderRoleAssignment(DomainClassReferencesBaseClass.DerivedClassDomainRoleId),
 				                                            RoleAssignment.CreatePlaceholderRoleAssignment(DomainClassReferencesBaseClass.BaseClassDomainRoleId),
 				                                          },
-				                                          new PropertyAssignment(ElementFactory.IdPropertyAssignment, id));
+				                                          new PropertyAssignment[] { new PropertyAssignment(ElementFactory.IdPropertyAssignment, id) });
 			}
 			catch (global::System.ArgumentNullException)
 			{

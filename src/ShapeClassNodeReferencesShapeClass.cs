@@ -77,7 +77,7 @@ namespace Synedor.PDE.LanguageDSL {
 		/// <remarks>This role is owned by the relationship type ShapeClassNodeReferencesShapeClass.</remarks>
 		[DescriptionResource("Synedor.PDE.LanguageDSL.ShapeClassNodeReferencesShapeClass/ShapeClassNode.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DomainObjectId("d1cf1b78-81c4-44b5-b691-eedf6ddbeb5b")]
-		[DomainRole(DomainRoleOrder.SourceRole, PropertyName = "ShapeClass", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.ShapeClassNodeReferencesShapeClass/ShapeClassNode.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkOnly, Multiplicity = Multiplicity.ZeroOne)]
+		[DomainRole(DomainRoleOrder.Source, PropertyName = "ShapeClass", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.ShapeClassNodeReferencesShapeClass/ShapeClassNode.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkOnly, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroOne)]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.ShapeClassNodeReferencesShapeClass/ShapeClassNode.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		public virtual global::Synedor.PDE.LanguageDSL.ShapeClassNode ShapeClassNode {
 			[System.Diagnostics.DebuggerStepThrough]
@@ -124,7 +124,7 @@ namespace Synedor.PDE.LanguageDSL {
 		/// <remarks>This role is owned by the relationship type ShapeClassNodeReferencesShapeClass.</remarks>
 		[DescriptionResource("Synedor.PDE.LanguageDSL.ShapeClassNodeReferencesShapeClass/ShapeClass.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DomainObjectId("729c7c50-78d7-485e-8425-c2f4f1dca1ca")]
-		[DomainRole(DomainRoleOrder.TargetRole, PropertyName = "ShapeClassNode", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.ShapeClassNodeReferencesShapeClass/ShapeClass.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.DoNotPropagateCopy, Multiplicity = Multiplicity.ZeroOne)]
+		[DomainRole(DomainRoleOrder.Target, PropertyName = "ShapeClassNode", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.ShapeClassNodeReferencesShapeClass/ShapeClass.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.DoNotPropagateCopy, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroOne)]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.ShapeClassNodeReferencesShapeClass/ShapeClass.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		public virtual global::Synedor.PDE.LanguageDSL.PresentationDomainClassElement ShapeClass {
 			[System.Diagnostics.DebuggerStepThrough]

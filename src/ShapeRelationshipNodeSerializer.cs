@@ -130,7 +130,7 @@ namespace Synedor.PDE.LanguageDSL
 			System.Diagnostics.Debug.Assert(modelElement != null, @"Expecting an instance of ShapeRelationshipNode!");
 
 			if (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element)
-				this.ReadChildElements(serializationContext, modelElement, reader);
+				ReadChildElements(serializationContext, modelElement, reader);
 		}
 
 		/// <summary>

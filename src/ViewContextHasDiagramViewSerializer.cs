@@ -8,7 +8,6 @@ namespace Synedor.PDE.LanguageDSL
 	using System.Globalization;
 	using System.Xml;
 	using Microsoft.VisualStudio.Modeling;
-	using Synedor.PDE.LanguageDSL.Serialization;
 	
 	
 	/// <summary>

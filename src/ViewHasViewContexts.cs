@@ -104,7 +104,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// Gets or sets the View in the ViewContexts domain role of this ViewHasViewContexts.
 		/// </summary>
 		[DomainObjectId("162677c8-6a55-4685-a4de-e8d1bcb65cdd")]
-		[DomainRole(DomainRoleOrder.Source, PropertyName = "ViewContexts", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.ViewHasViewContexts/View.PropertyDisplayName", Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroMany, PropagatesCopy = PropagatesCopyOption.PropagateCopyToLinkAndOppositeRolePlayer)]
+		[DomainRole(DomainRoleOrder.Source, PropertyName = "ViewContexts", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.ViewHasViewContexts/View.PropertyDisplayName", Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroMany, PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer)]
 		[DisplayNameResource("Synedor.PDE.LanguageDSL.ViewHasViewContexts/View.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("Synedor.PDE.LanguageDSL.ViewHasViewContexts/View.Description", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		public virtual global::Synedor.PDE.LanguageDSL.View View

@@ -1,0 +1,705 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Diagnostics;
+using System.Globalization;
+using System.Xml;
+using Microsoft.VisualStudio.Modeling;
+
+namespace Synedor.PDE.LanguageDSL
+{
+	#region AttributedDomainElementHasPropertiesSerializer
+
+	/// <summary>
+	/// Serializer for the embedding relationship <see cref="AttributedDomainElementHasProperties"/>: the link is written in full form, with its Id,
+	/// and the embedded DomainProperty role player written in full inside it.
+	/// </summary>
+	public class AttributedDomainElementHasPropertiesSerializer : DomainRelationshipXmlSerializer
+	{
+		#region Local variables
+		/// <summary>
+		/// Maps the XML tag names of non-abstract descendant classes to their class info. Null
+		/// until first needed.
+		/// </summary>
+		private Dictionary<string, DomainClassInfo> derivedClasses;
+		/// <summary>
+		/// Maps the moniker tag names of descendant classes, abstract ones included, to their class
+		/// info. Null until first needed.
+		/// </summary>
+		private Dictionary<string, DomainClassInfo> derivedClassMonikers;
+		#endregion // Local variables
+
+		#region Constructor
+		/// <summary>
+		/// AttributedDomainElementHasPropertiesSerializer Constructor
+		/// </summary>
+		public AttributedDomainElementHasPropertiesSerializer()
+		{
+		}
+		#endregion // Constructor
+
+		#region Overridden DomainClassXmlSerializer methods
+		/// <summary>
+		/// Clears out all cached serializer information.
+		/// </summary>
+		public override void Reset()
+		{
+			// Dropping both tables makes the next lookup rebuild them from the serializer
+			// directory in use at that time.
+			base.Reset();
+			this.derivedClasses = null;
+			this.derivedClassMonikers = null;
+		}
+
+		/// <summary>
+		/// The XML tag (i.e. element name) used to serialize a <see cref="AttributedDomainElementHasProperties"/> relationship instance.
+		/// </summary>
+		public override string XmlTagName
+		{
+			[DebuggerStepThrough]
+			get
+			{
+				return "attributedDomainElementHasProperties";
+			}
+		}
+
+		/// <summary>
+		/// The XML tag (i.e. element name) used to serialize a moniker to a <see cref="AttributedDomainElementHasProperties"/> relationship instance.
+		/// </summary>
+		public override string MonikerTagName
+		{
+			[DebuggerStepThrough]
+			get
+			{
+				return "attributedDomainElementHasPropertiesMoniker";
+			}
+		}
+
+		/// <summary>
+		/// Name of the XML attribute used for serializing a moniker.
+		/// </summary>
+		public override string MonikerAttributeName
+		{
+			[DebuggerStepThrough]
+			get
+			{
+				return "Id";
+			}
+		}
+		#endregion // Overridden DomainClassXmlSerializer methods
+
+		#region Entry point methods
+		/// <summary>
+		/// Reads a <see cref="AttributedDomainElementHasProperties"/> instance from XML.
+		/// Entry point called by the serializer of the AttributedDomainElement that owns the link, after it has set the DomainElement role player.
+		/// </summary>
+		/// <param name="serializationContext">The serialization context.</param>
+		/// <param name="element">The AttributedDomainElementHasProperties instance to read into.</param>
+		/// <param name="reader">XmlReader, positioned at the start tag of the link.</param>
+		public override void Read(SerializationContext serializationContext, ModelElement element, XmlReader reader)
+		{
+			Debug.Assert(serializationContext != null);
+			if (serializationContext == null)
+				throw new ArgumentNullException("serializationContext");
+			Debug.Assert(element != null);
+			if (element == null)
+				throw new ArgumentNullException("element");
+			Debug.Assert(reader != null);
+			if (reader == null)
+				throw new ArgumentNullException("reader");
+
+			ReadPropertiesFromAttributes(serializationContext, element, reader);
+			// Once reading the attributes has failed no children are read, but the element is
+			// still skipped below.
+			if (!serializationContext.Result.Failed)
+			{
+				if (!reader.IsEmptyElement)
+				{
+					SerializationUtilities.SkipToFirstChild(reader);
+					LanguageDSLSerializationHelper.Instance.ReadExtensions(serializationContext, element, reader);
+					// The embedded DomainProperty element is expected right after any extension data and
+					// before other child elements, the same order Write emits them in.
+					ReadTargetRolePlayer(serializationContext, element, reader);
+					// Each pass reads the known child elements; anything still sitting on an
+					// element afterwards is reported and skipped, so an unknown child cannot stall
+					// the loop.
+					while (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element)
+					{
+						ReadElements(serializationContext, element, reader);
+						if (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element)
+						{
+							TestDslDefinitionSerializationBehaviorSerializationMessages.UnexpectedXmlElement(serializationContext, reader);
+							SerializationUtilities.Skip(reader);
+						}
+					}
+				}
+				else
+				{
+					// An empty element has no child to act as the DomainProperty role player, so the link
+					// is reported as dangling instead of being read.
+					TestDslDefinitionSerializationBehaviorSerializationMessages.DanglingRelationship(serializationContext, reader, "AttributedDomainElementHasProperties");
+				}
+			}
+			// Runs on every path, so the reader always ends past this link's element and the
+			// caller goes on with the next sibling.
+			SerializationUtilities.Skip(reader);
+		}
+		#endregion // Entry point methods
+
+		#region Helper serialization methods
+		/// <summary>
+		/// Reads the embedded DomainProperty role player (a DomainProperty element) and attaches it to the link.
+		/// </summary>
+		/// <param name="serializationContext">The serialization context.</param>
+		/// <param name="element">The AttributedDomainElementHasProperties instance to read into.</param>
+		/// <param name="reader">XmlReader, positioned at the first child of the link.</param>
+		protected virtual void ReadTargetRolePlayer(SerializationContext serializationContext, ModelElement element, XmlReader reader)
+		{
+			Debug.Assert(serializationContext != null);
+			if (serializationContext == null)
+				throw new ArgumentNullException("serializationContext");
+			Debug.Assert(element != null);
+			if (element == null)
+				throw new ArgumentNullException("element");
+			Debug.Assert(reader != null);
+			if (reader == null)
+				throw new ArgumentNullException("reader");
+
+			ModelElement targetRolePlayer = null;
+			// The DomainProperty serializer also recognises the tags of the classes derived from DomainProperty.
+			DomainClassXmlSerializer targetRolePlayerSerializer = serializationContext.Directory.GetSerializer(DomainProperty.DomainClassId);
+			Debug.Assert(targetRolePlayerSerializer != null, "Cannot find serializer for DomainProperty!");
+			// Walks sibling elements until one can be turned into a target role player; each
+			// element that cannot be is reported as unexpected and skipped.
+			while (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element)
+			{
+				targetRolePlayer = targetRolePlayerSerializer.TryCreateInstance(serializationContext, reader, element.Partition);
+				if (targetRolePlayer != null)
+				{
+					// The role player is attached before its own content is read, so the new
+					// element is already embedded while its serializer reads it.
+					DomainRoleInfo.SetRolePlayer(element as ElementLink, AttributedDomainElementHasProperties.DomainPropertyDomainRoleId, targetRolePlayer);
+					// The element is read by the serializer of its actual class, which may derive
+					// from DomainProperty.
+					DomainClassXmlSerializer targetRolePlayerEntrySerializer = serializationContext.Directory.GetSerializer(targetRolePlayer.GetDomainClass().Id);
+					Debug.Assert(targetRolePlayerEntrySerializer != null, "Cannot find serializer for " + targetRolePlayer.GetDomainClass().Name + "!");
+					targetRolePlayerEntrySerializer.Read(serializationContext, targetRolePlayer, reader);
+					// Only the first matching element becomes the target; any later children are
+					// left for ReadElements in Read.
+					break;
+				}
+				TestDslDefinitionSerializationBehaviorSerializationMessages.UnexpectedXmlElement(serializationContext, reader);
+				SerializationUtilities.Skip(reader);
+			}
+			// Still null here if the children ran out, the context failed, or no child matched;
+			// all three are reported as a dangling relationship.
+			if (targetRolePlayer == null)
+			{
+				TestDslDefinitionSerializationBehaviorSerializationMessages.DanglingRelationship(serializationContext, reader, "AttributedDomainElementHasProperties");
+			}
+		}
+
+		/// <summary>
+		/// Reads the properties of a <see cref="AttributedDomainElementHasProperties"/> instance from XML attributes.
+		/// </summary>
+		/// <param name="serializationContext">The serialization context.</param>
+		/// <param name="element">The AttributedDomainElementHasProperties instance to read into.</param>
+		/// <param name="reader">XmlReader, positioned at the start tag of the link.</param>
+		protected override void ReadPropertiesFromAttributes(SerializationContext serializationContext, ModelElement element, XmlReader reader)
+		{
+			base.ReadPropertiesFromAttributes(serializationContext, element, reader);
+		}
+
+		/// <summary>
+		/// Reads the child elements of a <see cref="AttributedDomainElementHasProperties"/> instance other than its DomainProperty role player.
+		/// </summary>
+		/// <param name="serializationContext">The serialization context.</param>
+		/// <param name="element">The AttributedDomainElementHasProperties instance to read into.</param>
+		/// <param name="reader">XmlReader, positioned at a child element of the link.</param>
+		protected override void ReadElements(SerializationContext serializationContext, ModelElement element, XmlReader reader)
+		{
+			base.ReadElements(serializationContext, element, reader);
+		}
+		#endregion // Helper serialization methods
+
+		#region TryCreateInstance methods
+		/// <summary>
+		/// Tries to create a <see cref="AttributedDomainElementHasProperties"/> instance from Xml.
+		/// Returns null if the current node's name doesn't match.
+		/// </summary>
+		/// <param name="serializationContext">The serialization context.</param>
+		/// <param name="reader">XmlReader, positioned at the start of the element to be deserialized.</param>
+		/// <param name="partition">Partition to place the newly created instance in.</param>
+		/// <returns>A AttributedDomainElementHasProperties instance, or null.</returns>
+		public override ModelElement TryCreateInstance(SerializationContext serializationContext, XmlReader reader, Partition partition)
+		{
+			Debug.Assert(serializationContext != null);
+			if (serializationContext == null)
+				throw new ArgumentNullException("serializationContext");
+			Debug.Assert(reader != null);
+			if (reader == null)
+				throw new ArgumentNullException("reader");
+			Debug.Assert(partition != null);
+			if (partition == null)
+				throw new ArgumentNullException("partition");
+
+			return this.InternalTryCreateInstance(serializationContext, reader, partition, false);
+		}
+
+		/// <summary>
+		/// Tries to create an instance of a class derived from <see cref="AttributedDomainElementHasProperties"/> from XML.
+		/// Returns null if the current node's name doesn't match, or if the type is not a derived type of <see cref="AttributedDomainElementHasProperties"/>.
+		/// </summary>
+		/// <param name="serializationContext">The serialization context.</param>
+		/// <param name="reader">XmlReader, positioned at the start of the element to be deserialized.</param>
+		/// <param name="partition">Partition to place the newly created instance in.</param>
+		/// <returns>An instance of a class derived from AttributedDomainElementHasProperties, or null.</returns>
+		public override ElementLink TryCreateDerivedInstance(SerializationContext serializationContext, XmlReader reader, Partition partition)
+		{
+			Debug.Assert(serializationContext != null);
+			if (serializationContext == null)
+				throw new ArgumentNullException("serializationContext");
+			Debug.Assert(reader != null);
+			if (reader == null)
+				throw new ArgumentNullException("reader");
+			Debug.Assert(partition != null);
+			if (partition == null)
+				throw new ArgumentNullException("partition");
+
+			return this.InternalTryCreateInstance(serializationContext, reader, partition, true) as ElementLink;
+		}
+
+		/// <summary>
+		/// Shared by TryCreateInstance and TryCreateDerivedInstance. Returns null when the context
+		/// has failed, the reader is not on an element, or the tag is unknown.
+		/// </summary>
+		private ModelElement InternalTryCreateInstance(SerializationContext serializationContext, XmlReader reader, Partition partition, bool derivedTypesOnly)
+		{
+			ModelElement retVal = null;
+			if (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element)
+			{
+				string elementName = reader.LocalName;
+				// When derivedTypesOnly is true, the own tag is never matched here, so only tags
+				// of descendant classes can produce an instance.
+				if (!derivedTypesOnly && String.Compare(elementName, this.XmlTagName, StringComparison.CurrentCulture) == 0)
+				{
+					retVal = this.CreateInstance(serializationContext, reader, partition);
+				}
+				else
+				{
+					// The lookup table is built once, on first use, and kept until Reset.
+					if (derivedClasses == null)
+						ConstructDerivedClassesLookupTable(serializationContext, partition.DomainDataDirectory);
+					Debug.Assert(derivedClasses != null);
+					DomainClassInfo elementClassInfo = null;
+					if (derivedClasses.TryGetValue(elementName, out elementClassInfo) && elementClassInfo != null)
+					{
+						// A descendant's serializer is used only if it derives from this
+						// serializer. Its own CreateInstance then builds the instance.
+						AttributedDomainElementHasPropertiesSerializer serializer = serializationContext.Directory.GetSerializer(elementClassInfo.Id) as AttributedDomainElementHasPropertiesSerializer;
+						Debug.Assert(serializer != null, "Cannot find serializer for " + elementClassInfo.Name + "!");
+						retVal = serializer.CreateInstance(serializationContext, reader, partition);
+					}
+				}
+			}
+			return retVal;
+		}
+
+		/// <summary>
+		/// Helper to create a <see cref="AttributedDomainElementHasProperties"/> instance with the Id read from the XML.
+		/// </summary>
+		/// <param name="serializationContext">The serialization context.</param>
+		/// <param name="reader">The XmlReader.</param>
+		/// <param name="partition">Partition to place the newly created instance in.</param>
+		/// <returns>The new AttributedDomainElementHasProperties, or null if the Id is malformed.</returns>
+		protected override ModelElement CreateInstance(SerializationContext serializationContext, XmlReader reader, Partition partition)
+		{
+			Guid id;
+			// A missing or empty Id does not fail the read: a fresh Guid is issued, reported
+			// through MissingId, and the link is still created. A malformed Id is reported and
+			// yields null.
+			string idString = reader.GetAttribute("Id"); // required
+			try
+			{
+				if (String.IsNullOrEmpty(idString))
+				{
+					id = Guid.NewGuid();
+					TestDslDefinitionSerializationBehaviorSerializationMessages.MissingId(serializationContext, reader, id);
+				}
+				else
+				{
+					id = new Guid(idString);
+				}
+				// Both role players start as placeholders. The DomainElement end is set by the
+				// serializer of the owning element, the DomainProperty end is created in ReadTargetRolePlayer.
+				return new AttributedDomainElementHasProperties(partition,
+					new RoleAssignment[] { RoleAssignment.CreatePlaceholderRoleAssignment(AttributedDomainElementHasProperties.DomainElementDomainRoleId), RoleAssignment.CreatePlaceholderRoleAssignment(AttributedDomainElementHasProperties.DomainPropertyDomainRoleId) },
+					new PropertyAssignment[] { new PropertyAssignment(ElementFactory.IdPropertyAssignment, id) });
+			}
+			catch (ArgumentNullException)
+			{
+				TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, "Id", typeof(Guid), idString);
+			}
+			catch (FormatException)
+			{
+				TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, "Id", typeof(Guid), idString);
+			}
+			catch (OverflowException)
+			{
+				TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, "Id", typeof(Guid), idString);
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Builds the table of the XML tag names of the non-abstract classes derived from <see cref="AttributedDomainElementHasProperties"/>.
+		/// </summary>
+		private void ConstructDerivedClassesLookupTable(SerializationContext serializationContext, DomainDataDirectory domainDataDirectory)
+		{
+			Debug.Assert(this.derivedClasses == null);
+			this.derivedClasses = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
+			DomainClassInfo rootClassInfo = domainDataDirectory.GetDomainClass(AttributedDomainElementHasProperties.DomainClassId);
+			Debug.Assert(rootClassInfo != null, "Cannot find DomainClassInfo for AttributedDomainElementHasProperties!");
+			ReadOnlyCollection<DomainClassInfo> descendants = rootClassInfo.AllDescendants;
+			if (descendants != null)
+			{
+				foreach (DomainClassInfo descendantInfo in descendants)
+				{
+					Type descendantType = descendantInfo.ImplementationClass;
+					// Abstract classes are left out because an element tag cannot produce an
+					// instance of them.
+					if (!descendantType.IsAbstract)
+					{
+						DomainClassXmlSerializer descendantSerializer = serializationContext.Directory.GetSerializer(descendantInfo.Id);
+						if (descendantSerializer != null)
+						{
+							string elementName = descendantSerializer.XmlTagName;
+							if (!String.IsNullOrEmpty(elementName))
+							{
+								// Tag names must be unique among descendants. A duplicate makes
+								// Add throw ArgumentException.
+								Debug.Assert(!this.derivedClasses.ContainsKey(elementName));
+								this.derivedClasses.Add(elementName, descendantInfo);
+							}
+						}
+					}
+				}
+			}
+		}
+		#endregion // TryCreateInstance methods
+
+		#region TryCreateMonikerInstance methods
+		/// <summary>
+		/// Tries to create a moniker to a <see cref="AttributedDomainElementHasProperties"/> instance from the next element in an XmlReader.
+		/// Returns null if the current node's name doesn't match, or if the type is not a moniker or a derived type of a moniker.
+		/// </summary>
+		/// <param name="serializationContext">The serialization context.</param>
+		/// <param name="reader">XmlReader, positioned at the start of the element to be deserialized.</param>
+		/// <param name="sourceRolePlayer">The source role player.</param>
+		/// <param name="relDomainClassId">The DomainRelationship ID from the opposite role player pointing to this element.</param>
+		/// <param name="partition">Partition to place a new instance in, if needed to resolve moniker. Optional.</param>
+		/// <returns>A Moniker, or null.</returns>
+		public override Moniker TryCreateMonikerInstance(SerializationContext serializationContext, XmlReader reader, ModelElement sourceRolePlayer, Guid relDomainClassId, Partition partition)
+		{
+			Debug.Assert(serializationContext != null);
+			if (serializationContext == null)
+				throw new ArgumentNullException("serializationContext");
+			Debug.Assert(reader != null);
+			if (reader == null)
+				throw new ArgumentNullException("reader");
+			Debug.Assert(sourceRolePlayer != null);
+			if (sourceRolePlayer == null)
+				throw new ArgumentNullException("sourceRolePlayer");
+			Debug.Assert(partition != null);
+			if (partition == null)
+				throw new ArgumentNullException("partition");
+
+			Moniker retVal = null;
+			if (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element)
+			{
+				string elementName = reader.LocalName;
+				if (String.Compare(elementName, this.MonikerTagName, StringComparison.CurrentCulture) == 0)
+				{
+					retVal = this.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
+				}
+				else
+				{
+					if (derivedClassMonikers == null)
+						ConstructDerivedClassMonikersLookupTable(serializationContext, partition.DomainDataDirectory);
+					Debug.Assert(derivedClassMonikers != null);
+					DomainClassInfo elementClassInfo = null;
+					if (derivedClassMonikers.TryGetValue(elementName, out elementClassInfo) && elementClassInfo != null)
+					{
+						AttributedDomainElementHasPropertiesSerializer serializer = serializationContext.Directory.GetSerializer(elementClassInfo.Id) as AttributedDomainElementHasPropertiesSerializer;
+						Debug.Assert(serializer != null, "Cannot find serializer for " + elementClassInfo.Name + "!");
+						retVal = serializer.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
+					}
+				}
+			}
+			return retVal;
+		}
+
+		/// <summary>
+		/// Helper to create a moniker to a <see cref="AttributedDomainElementHasProperties"/> instance from the Id in the moniker element.
+		/// </summary>
+		/// <param name="serializationContext">The serialization context.</param>
+		/// <param name="reader">The XmlReader.</param>
+		/// <param name="sourceRolePlayer">The source role player.</param>
+		/// <param name="relDomainClassId">The DomainRelationship ID from the opposite role player pointing to this element.</param>
+		/// <param name="partition">Partition to place a new instance in, if needed to resolve moniker. Optional.</param>
+		/// <returns>Moniker, or null if the Id is missing or malformed.</returns>
+		protected override Moniker CreateMonikerInstance(SerializationContext serializationContext, XmlReader reader, ModelElement sourceRolePlayer, Guid relDomainClassId, Partition partition)
+		{
+			// The attribute read is the one named by MonikerAttributeName, "Id". A missing or
+			// empty value is reported and yields null.
+			string monikerString = LanguageDSLSerializationHelper.Instance.ReadAttribute(serializationContext, sourceRolePlayer, reader, this.MonikerAttributeName);
+			if (String.IsNullOrEmpty(monikerString))
+			{
+				TestDslDefinitionSerializationBehaviorSerializationMessages.MissingMoniker(serializationContext, reader, this.MonikerAttributeName);
+				return null;
+			}
+			else
+			{
+				try
+				{
+					// The Id is parsed and written back in "D" form, the text CalculateQualifiedName
+					// produces, so every layout that Guid parsing accepts yields one key.
+					Guid idGuid = new Guid(monikerString);
+					monikerString = idGuid.ToString("D", CultureInfo.CurrentCulture);
+					Moniker retVal = new Moniker(new MonikerKey(monikerString, relDomainClassId, AttributedDomainElementHasProperties.DomainClassId, partition.Store), partition.Store);
+					retVal.Location = serializationContext.Location;
+					// Line and column are stored only when the reader tracks positions, so reports
+					// about this moniker can point at its place in the file.
+					IXmlLineInfo xmlLineInfo = reader as IXmlLineInfo;
+					if (xmlLineInfo != null)
+					{
+						retVal.Line = xmlLineInfo.LineNumber;
+						retVal.Column = xmlLineInfo.LinePosition;
+					}
+					return retVal;
+				}
+				catch (FormatException)
+				{
+					TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, this.MonikerAttributeName, typeof(Guid), monikerString);
+					return null;
+				}
+				catch (OverflowException)
+				{
+					TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, this.MonikerAttributeName, typeof(Guid), monikerString);
+					return null;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Builds the table of the moniker tag names of the classes derived from <see cref="AttributedDomainElementHasProperties"/>.
+		/// </summary>
+		private void ConstructDerivedClassMonikersLookupTable(SerializationContext serializationContext, DomainDataDirectory domainDataDirectory)
+		{
+			Debug.Assert(this.derivedClassMonikers == null);
+			this.derivedClassMonikers = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
+			DomainClassInfo rootClassInfo = domainDataDirectory.GetDomainClass(AttributedDomainElementHasProperties.DomainClassId);
+			Debug.Assert(rootClassInfo != null, "Cannot find DomainClassInfo for AttributedDomainElementHasProperties!");
+			ReadOnlyCollection<DomainClassInfo> descendants = rootClassInfo.AllDescendants;
+			if (descendants != null)
+			{
+				foreach (DomainClassInfo descendantInfo in descendants)
+				{
+					// Unlike the instance table, abstract descendants are included here, since a
+					// moniker only names a link and creates nothing.
+					DomainClassXmlSerializer descendantSerializer = serializationContext.Directory.GetSerializer(descendantInfo.Id);
+					if (descendantSerializer != null)
+					{
+						string monikerName = descendantSerializer.MonikerTagName;
+						if (!String.IsNullOrEmpty(monikerName))
+						{
+							Debug.Assert(!this.derivedClassMonikers.ContainsKey(monikerName));
+							this.derivedClassMonikers.Add(monikerName, descendantInfo);
+						}
+					}
+				}
+			}
+		}
+		#endregion // TryCreateMonikerInstance methods
+
+		#region Write methods
+		/// <summary>
+		/// Writes a moniker element that refers to a <see cref="AttributedDomainElementHasProperties"/> instance by its Id.
+		/// </summary>
+		/// <param name="serializationContext">The serialization context.</param>
+		/// <param name="element">The link to refer to.</param>
+		/// <param name="writer">The XmlWriter.</param>
+		/// <param name="sourceRolePlayer">The source role player.</param>
+		/// <param name="relSerializer">Serializer for the relationship.</param>
+		public override void WriteMoniker(SerializationContext serializationContext, ModelElement element, XmlWriter writer, ModelElement sourceRolePlayer, DomainRelationshipXmlSerializer relSerializer)
+		{
+			Debug.Assert(serializationContext != null);
+			if (serializationContext == null)
+				throw new ArgumentNullException("serializationContext");
+			Debug.Assert(element != null);
+			if (element == null)
+				throw new ArgumentNullException("element");
+			Debug.Assert(writer != null);
+			if (writer == null)
+				throw new ArgumentNullException("writer");
+			Debug.Assert(sourceRolePlayer != null);
+			if (sourceRolePlayer == null)
+				throw new ArgumentNullException("sourceRolePlayer");
+			Debug.Assert(relSerializer != null);
+			if (relSerializer == null)
+				throw new ArgumentNullException("relSerializer");
+
+			// The qualified name is this link's own Id in "D" form, which CreateMonikerInstance
+			// reads back.
+			string qualifiedName = this.CalculateQualifiedName(serializationContext.Directory, element);
+			Debug.Assert(!String.IsNullOrEmpty(qualifiedName));
+			writer.WriteStartElement(this.MonikerTagName);
+			LanguageDSLSerializationHelper.Instance.WriteAttributeString(serializationContext, element, writer, this.MonikerAttributeName, qualifiedName);
+			writer.WriteEndElement();
+		}
+
+		/// <summary>
+		/// Writes a <see cref="AttributedDomainElementHasProperties"/> instance to XML: the link element with its Id, then the embedded DomainProperty role player in full.
+		/// </summary>
+		/// <param name="serializationContext">The serialization context.</param>
+		/// <param name="element">The link to be serialized.</param>
+		/// <param name="writer">The XmlWriter.</param>
+		/// <param name="rootElementSettings">The root element settings, or null for a nested link.</param>
+		public override void Write(SerializationContext serializationContext, ModelElement element, XmlWriter writer, RootElementSettings rootElementSettings)
+		{
+			Debug.Assert(serializationContext != null);
+			if (serializationContext == null)
+				throw new ArgumentNullException("serializationContext");
+			Debug.Assert(element != null);
+			if (element == null)
+				throw new ArgumentNullException("element");
+			Debug.Assert(writer != null);
+			if (writer == null)
+				throw new ArgumentNullException("writer");
+
+			if (rootElementSettings != null && !String.IsNullOrEmpty(rootElementSettings.SchemaTargetNamespace))
+			{
+				// The target namespace and the domain model namespace declarations are written
+				// only when root settings name a namespace.
+				writer.WriteStartElement(this.XmlTagName, rootElementSettings.SchemaTargetNamespace);
+				SerializationUtilities.WriteDomainModelNamespaces(serializationContext.Directory, writer, rootElementSettings.SchemaTargetNamespace);
+			}
+			else
+			{
+				writer.WriteStartElement(this.XmlTagName);
+			}
+			if (rootElementSettings != null && rootElementSettings.Version != null)
+				writer.WriteAttributeString("dslVersion", rootElementSettings.Version.ToString(4));
+			// Always written, because CreateInstance reads it back; without it the link would get
+			// a new Id on every load.
+			writer.WriteAttributeString("Id", element.Id.ToString("D", CultureInfo.CurrentCulture));
+			WritePropertiesAsAttributes(serializationContext, element, writer);
+			if (rootElementSettings != null && !serializationContext.Result.Failed)
+			{
+				LanguageDSLSerializationHelper.Instance.WriteExtensions(serializationContext, element, writer);
+			}
+			AttributedDomainElementHasProperties instance = element as AttributedDomainElementHasProperties;
+			Debug.Assert(instance != null, "Expecting an instance of AttributedDomainElementHasProperties!");
+			// The DomainProperty role player is written in full inside the link and before the other
+			// elements, in the order ReadTargetRolePlayer expects. A link without it fails here.
+			ModelElement targetRolePlayer = instance.DomainProperty;
+			DomainClassXmlSerializer targetRolePlayerSerializer = serializationContext.Directory.GetSerializer(targetRolePlayer.GetDomainClass().Id);
+			Debug.Assert(targetRolePlayerSerializer != null, "Cannot find serializer for " + targetRolePlayer.GetDomainClass().Name + "!");
+			targetRolePlayerSerializer.Write(serializationContext, targetRolePlayer, writer);
+			if (!serializationContext.Result.Failed)
+			{
+				WriteElements(serializationContext, element, writer);
+			}
+			writer.WriteEndElement();
+		}
+
+		/// <summary>
+		/// Writes the properties of a <see cref="AttributedDomainElementHasProperties"/> instance as XML attributes.
+		/// </summary>
+		/// <param name="serializationContext">The serialization context.</param>
+		/// <param name="element">The link to be serialized.</param>
+		/// <param name="writer">The XmlWriter.</param>
+		protected override void WritePropertiesAsAttributes(SerializationContext serializationContext, ModelElement element, XmlWriter writer)
+		{
+			base.WritePropertiesAsAttributes(serializationContext, element, writer);
+		}
+
+		/// <summary>
+		/// Writes the child elements of a <see cref="AttributedDomainElementHasProperties"/> instance after its DomainProperty role player.
+		/// </summary>
+		/// <param name="serializationContext">The serialization context.</param>
+		/// <param name="element">The link to be serialized.</param>
+		/// <param name="writer">The XmlWriter.</param>
+		protected override void WriteElements(SerializationContext serializationContext, ModelElement element, XmlWriter writer)
+		{
+			base.WriteElements(serializationContext, element, writer);
+		}
+		#endregion // Write methods
+
+		#region Helper methods
+		/// <summary>
+		/// Calculates the qualified name of a <see cref="AttributedDomainElementHasProperties"/> instance: its Id.
+		/// </summary>
+		/// <param name="directory">The directory used to get the serializer.</param>
+		/// <param name="element">The relationship instance.</param>
+		/// <returns>Qualified name</returns>
+		public override string CalculateQualifiedName(DomainXmlSerializerDirectory directory, ModelElement element)
+		{
+			Debug.Assert(directory != null);
+			if (directory == null)
+				throw new ArgumentNullException("directory");
+			Debug.Assert(element != null);
+			if (element == null)
+				throw new ArgumentNullException("element");
+
+			AttributedDomainElementHasProperties instance = element as AttributedDomainElementHasProperties;
+			Debug.Assert(instance != null, "Expecting an instance of AttributedDomainElementHasProperties!");
+			return instance.Id.ToString("D", CultureInfo.CurrentCulture);
+		}
+
+		/// <summary>
+		/// Returns the moniker qualifier for <see cref="AttributedDomainElementHasProperties"/> monikers: none, since the Id
+		/// identifies the link by itself.
+		/// </summary>
+		/// <param name="directory">The directory used to get the serializer.</param>
+		/// <param name="element">The AttributedDomainElementHasProperties instance.</param>
+		/// <returns>empty string</returns>
+		public override string GetMonikerQualifier(DomainXmlSerializerDirectory directory, ModelElement element)
+		{
+			Debug.Assert(directory != null);
+			if (directory == null)
+				throw new ArgumentNullException("directory");
+			Debug.Assert(element != null);
+			if (element == null)
+				throw new ArgumentNullException("element");
+
+			return string.Empty;
+		}
+		#endregion // Helper methods
+
+		#region Public serializer properties
+		/// <summary>
+		/// Returns <see langword="true"/> since <see cref="AttributedDomainElementHasProperties"/> serializes its Id.
+		/// </summary>
+		public override bool SerializesId
+		{
+			get
+			{
+				return true;
+			}
+		}
+
+		/// <summary>
+		/// Returns <see langword="true"/> since <see cref="AttributedDomainElementHasProperties"/> is written as its own element around its DomainProperty role player.
+		/// </summary>
+		public override bool UsesFullForm
+		{
+			get
+			{
+				return true;
+			}
+		}
+		#endregion // Public serializer properties
+	}
+	#endregion // AttributedDomainElementHasPropertiesSerializer
+}
