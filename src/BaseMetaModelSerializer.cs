@@ -179,9 +179,8 @@ namespace Synedor.PDE.LanguageDSL
 				{
 					// The concrete serializer is asked to create the instance, because
 					// CreateInstance on this abstract serializer always throws. It is reached through
-					// its public TryCreateInstance, which matches its own tag first, because not every
-					// serializer of a derived class derives from this one (MetaModelLibrary has its
-					// own serializer base).
+					// its public TryCreateInstance, which matches its own tag first, so any serializer
+					// registered for a derived class will do.
 					DomainClassXmlSerializer derivedSerializer = serializationContext.Directory.GetSerializer(derivedClassInfo.Id);
 					Debug.Assert(derivedSerializer != null, "Cannot find serializer for " + derivedClassInfo.Name + "!");
 					instance = derivedSerializer.TryCreateInstance(serializationContext, reader, partition);

@@ -48,7 +48,7 @@ namespace Synedor.PDE.LanguageDSL
 			DomainType domainType = e.ModelElement as DomainType;
 			if (domainType != null)
 			{
-				if (e.DomainProperty.Id == NamedDomainElement.NameDomainPropertyId)
+				if (e.DomainProperty.Id == DomainTypeBase.NameDomainPropertyId)
 				{
 					if (domainType.IsDisplayNameTracking == TrackingEnum.True)
 					{
@@ -66,7 +66,7 @@ namespace Synedor.PDE.LanguageDSL
 						}
 					}
 				}
-				else if (e.DomainProperty.Id == NamedDomainElement.DisplayNameDomainPropertyId)
+				else if (e.DomainProperty.Id == DomainTypeBase.DisplayNameDomainPropertyId)
 				{
 					// A DisplayName change seen while tracking is True must come from the user, so
 					// tracking stops. A change seen while it is IgnoreOnce is the rule's own

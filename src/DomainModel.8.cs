@@ -117,7 +117,7 @@ namespace Synedor.PDE.LanguageDSL
 	/// <summary>
 	/// DomainModel DomainProperty AddRule
 	/// </summary>
-	[RuleOn(typeof(DomainProperty), FireTime=TimeToFire.Inline)]
+	[RuleOn(typeof(DomainProperty), FireTime=TimeToFire.LocalCommit)]
 	public class DomainPropertyAddRule : AddRule
 	{
 		/// <summary>

@@ -32,7 +32,7 @@ namespace Synedor.PDE.LanguageDSL
 				return;
 			}
 			Synedor.PDE.LanguageDSL.SerializedReferenceRelationship element = e.ModelElement as SerializedReferenceRelationship;
-			if (element != null)
+			if (element != null && e.DomainProperty.Id == Synedor.PDE.LanguageDSL.SerializationClass.SerializationNameDomainPropertyId)
 			{
 				// Update the tracking flags
 				if (element.IsSerializationNameTracking == TrackingEnum.True)

@@ -845,8 +845,8 @@ namespace Synedor.PDE.LanguageDSL
 
 		/// <summary>
 		/// Climbs through enclosing diagram nodes, one Source link at a time, until a node of the
-		/// requested domain class is found. The search ends with null at a node that has no single
-		/// Source link.
+		/// requested domain class is found. The outermost node is a RootDiagramNode, whose search
+		/// goes on through its DiagramClassView.
 		/// </summary>
 		public ModelElement GetEmbeddingParent(global::Synedor.PDE.LanguageDSL.EmbeddingDiagramNode modelElement, Guid parentTypeDomainClassId)
 		{	System.Collections.Generic.IList<EmbeddingDiagramNodeHasEmbeddingDiagramNodes> relationships = DomainRoleInfo.GetElementLinks<EmbeddingDiagramNodeHasEmbeddingDiagramNodes>(modelElement, EmbeddingDiagramNodeHasEmbeddingDiagramNodes.TargetEmbeddingDiagramNodeDomainRoleId);
@@ -860,7 +860,7 @@ namespace Synedor.PDE.LanguageDSL
 					    return relationship.SourceEmbeddingDiagramNode;
 					else
 					{
-						ModelElement parent = GetEmbeddingParent(relationship.SourceEmbeddingDiagramNode, parentTypeDomainClassId);
+						ModelElement parent = GetEmbeddingParent((ModelElement)relationship.SourceEmbeddingDiagramNode, parentTypeDomainClassId);
 						if(parent != null)
 							return parent;
 					}					

@@ -477,48 +477,45 @@ namespace Synedor.PDE.LanguageDSL
 		}
 
 		/// <summary>
-		/// Reads all instances of MetaModelHasDomainTypes within the domainTypes element.
+		/// Reads all instances of MetaModelHasDomainTypes within the domainTypes element. The relationship is written in
+		/// its short form: each child is the embedded DomainType itself.
 		/// </summary>
 		/// <param name="serializationContext">Serialization context.</param>
 		/// <param name="element">MetaModel instance that owns the links.</param>
 		/// <param name="reader">XmlReader positioned at the first child of the domainTypes element.</param>
 		private static void ReadMetaModelHasDomainTypesInstances(SerializationContext serializationContext, MetaModel element, XmlReader reader)
 		{
-			// Each pass consumes exactly one child element, whether it is a link, a short-form
-			// element or an unknown tag.
+			// Each pass consumes exactly one child element, whether it is a short-form element, a
+			// link or an unknown tag.
 			while (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element)
 			{
-				DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(MetaModelHasDomainTypes.DomainClassId);
-				Debug.Assert(serializer != null, "Cannot find serializer for MetaModelHasDomainTypes!");
-
-				// Check if a relationship instance is serialized in full form.
-				MetaModelHasDomainTypes link = serializer.TryCreateInstance(serializationContext, reader, element.Partition) as MetaModelHasDomainTypes;
-				if (link != null)
+				// The short form is tried first: the embedded DomainType without its link element.
+				DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(DomainTypeBase.DomainClassId);
+				Debug.Assert(serializer != null, "Cannot find serializer for DomainType!");
+				DomainType domainType = serializer.TryCreateInstance(serializationContext, reader, element.Partition) as DomainType;
+				if (domainType != null)
 				{
-					// The MetaModel end of the link is set from the enclosing element, not from the XML.
-					DomainRoleInfo.SetRolePlayer(link, MetaModelHasDomainTypes.MetaModelDomainRoleId, element);
-					// The serializer is looked up again from the created instance's actual class,
-					// so a derived relationship is read with its own serializer.
-					serializer = serializationContext.Directory.GetSerializer(link.GetDomainClass().Id);
-					Debug.Assert(serializer != null, "Cannot find serializer for " + link.GetDomainClass().Name + "!");
-					serializer.Read(serializationContext, link, reader);
+					// Adding to the collection creates the embedding link before the child's content is read.
+					element.DomainTypes.Add(domainType);
+					serializer = serializationContext.Directory.GetSerializer(domainType.GetDomainClass().Id);
+					Debug.Assert(serializer != null, "Cannot find serializer for " + domainType.GetDomainClass().Name + "!");
+					serializer.Read(serializationContext, domainType, reader);
 				}
 				else
 				{
-					// Attempt the short form: the embedded DomainType without its link element.
-					serializer = serializationContext.Directory.GetSerializer(DomainTypeBase.DomainClassId);
-					Debug.Assert(serializer != null, "Cannot find serializer for DomainType!");
-					DomainType domainType = serializer.TryCreateInstance(serializationContext, reader, element.Partition) as DomainType;
-					if (domainType != null)
+					// Maybe the relationship is serialized in full form by mistake.
+					serializer = serializationContext.Directory.GetSerializer(MetaModelHasDomainTypes.DomainClassId);
+					Debug.Assert(serializer != null, "Cannot find serializer for MetaModelHasDomainTypes!");
+					MetaModelHasDomainTypes link = serializer.TryCreateInstance(serializationContext, reader, element.Partition) as MetaModelHasDomainTypes;
+					if (link != null)
 					{
-						// Report that the serialization does not match the canonical format.
-						TestDslDefinitionSerializationBehaviorSerializationMessages.ExpectingFullFormRelationship(serializationContext, reader, typeof(MetaModelHasDomainTypes));
-
-						// Adding to the collection creates the embedding link before the child's content is read.
-						element.DomainTypes.Add(domainType);
-						serializer = serializationContext.Directory.GetSerializer(domainType.GetDomainClass().Id);
-						Debug.Assert(serializer != null, "Cannot find serializer for " + domainType.GetDomainClass().Name + "!");
-						serializer.Read(serializationContext, domainType, reader);
+						// The full form is still accepted, but reported, because this relationship is
+						// expected in its short form.
+						TestDslDefinitionSerializationBehaviorSerializationMessages.ExpectingShortFormRelationship(serializationContext, reader, typeof(MetaModelHasDomainTypes));
+						DomainRoleInfo.SetRolePlayer(link, MetaModelHasDomainTypes.MetaModelDomainRoleId, element);
+						serializer = serializationContext.Directory.GetSerializer(link.GetDomainClass().Id);
+						Debug.Assert(serializer != null, "Cannot find serializer for " + link.GetDomainClass().Name + "!");
+						serializer.Read(serializationContext, link, reader);
 					}
 					else
 					{
@@ -783,48 +780,45 @@ namespace Synedor.PDE.LanguageDSL
 		}
 
 		/// <summary>
-		/// Reads all instances of MetaModelHasPropertyGridEditors within the propertyGridEditors element.
+		/// Reads all instances of MetaModelHasPropertyGridEditors within the propertyGridEditors element. The relationship is written in
+		/// its short form: each child is the embedded PropertyGridEditor itself.
 		/// </summary>
 		/// <param name="serializationContext">Serialization context.</param>
 		/// <param name="element">MetaModel instance that owns the links.</param>
 		/// <param name="reader">XmlReader positioned at the first child of the propertyGridEditors element.</param>
 		private static void ReadMetaModelHasPropertyGridEditorsInstances(SerializationContext serializationContext, MetaModel element, XmlReader reader)
 		{
-			// Each pass consumes exactly one child element, whether it is a link, a short-form
-			// element or an unknown tag.
+			// Each pass consumes exactly one child element, whether it is a short-form element, a
+			// link or an unknown tag.
 			while (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element)
 			{
-				DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(MetaModelHasPropertyGridEditors.DomainClassId);
-				Debug.Assert(serializer != null, "Cannot find serializer for MetaModelHasPropertyGridEditors!");
-
-				// Check if a relationship instance is serialized in full form.
-				MetaModelHasPropertyGridEditors link = serializer.TryCreateInstance(serializationContext, reader, element.Partition) as MetaModelHasPropertyGridEditors;
-				if (link != null)
+				// The short form is tried first: the embedded PropertyGridEditor without its link element.
+				DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(PropertyGridEditorBase.DomainClassId);
+				Debug.Assert(serializer != null, "Cannot find serializer for PropertyGridEditor!");
+				PropertyGridEditor propertyGridEditor = serializer.TryCreateInstance(serializationContext, reader, element.Partition) as PropertyGridEditor;
+				if (propertyGridEditor != null)
 				{
-					// The MetaModel end of the link is set from the enclosing element, not from the XML.
-					DomainRoleInfo.SetRolePlayer(link, MetaModelHasPropertyGridEditors.MetaModelDomainRoleId, element);
-					// The serializer is looked up again from the created instance's actual class,
-					// so a derived relationship is read with its own serializer.
-					serializer = serializationContext.Directory.GetSerializer(link.GetDomainClass().Id);
-					Debug.Assert(serializer != null, "Cannot find serializer for " + link.GetDomainClass().Name + "!");
-					serializer.Read(serializationContext, link, reader);
+					// Adding to the collection creates the embedding link before the child's content is read.
+					element.PropertyGridEditors.Add(propertyGridEditor);
+					serializer = serializationContext.Directory.GetSerializer(propertyGridEditor.GetDomainClass().Id);
+					Debug.Assert(serializer != null, "Cannot find serializer for " + propertyGridEditor.GetDomainClass().Name + "!");
+					serializer.Read(serializationContext, propertyGridEditor, reader);
 				}
 				else
 				{
-					// Attempt the short form: the embedded PropertyGridEditor without its link element.
-					serializer = serializationContext.Directory.GetSerializer(PropertyGridEditorBase.DomainClassId);
-					Debug.Assert(serializer != null, "Cannot find serializer for PropertyGridEditor!");
-					PropertyGridEditor propertyGridEditor = serializer.TryCreateInstance(serializationContext, reader, element.Partition) as PropertyGridEditor;
-					if (propertyGridEditor != null)
+					// Maybe the relationship is serialized in full form by mistake.
+					serializer = serializationContext.Directory.GetSerializer(MetaModelHasPropertyGridEditors.DomainClassId);
+					Debug.Assert(serializer != null, "Cannot find serializer for MetaModelHasPropertyGridEditors!");
+					MetaModelHasPropertyGridEditors link = serializer.TryCreateInstance(serializationContext, reader, element.Partition) as MetaModelHasPropertyGridEditors;
+					if (link != null)
 					{
-						// Report that the serialization does not match the canonical format.
-						TestDslDefinitionSerializationBehaviorSerializationMessages.ExpectingFullFormRelationship(serializationContext, reader, typeof(MetaModelHasPropertyGridEditors));
-
-						// Adding to the collection creates the embedding link before the child's content is read.
-						element.PropertyGridEditors.Add(propertyGridEditor);
-						serializer = serializationContext.Directory.GetSerializer(propertyGridEditor.GetDomainClass().Id);
-						Debug.Assert(serializer != null, "Cannot find serializer for " + propertyGridEditor.GetDomainClass().Name + "!");
-						serializer.Read(serializationContext, propertyGridEditor, reader);
+						// The full form is still accepted, but reported, because this relationship is
+						// expected in its short form.
+						TestDslDefinitionSerializationBehaviorSerializationMessages.ExpectingShortFormRelationship(serializationContext, reader, typeof(MetaModelHasPropertyGridEditors));
+						DomainRoleInfo.SetRolePlayer(link, MetaModelHasPropertyGridEditors.MetaModelDomainRoleId, element);
+						serializer = serializationContext.Directory.GetSerializer(link.GetDomainClass().Id);
+						Debug.Assert(serializer != null, "Cannot find serializer for " + link.GetDomainClass().Name + "!");
+						serializer.Read(serializationContext, link, reader);
 					}
 					else
 					{
@@ -1410,7 +1404,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// <param name="writer">XmlWriter to write to.</param>
 		private static void WriteChildElements(SerializationContext serializationContext, MetaModel element, XmlWriter writer)
 		{
-			// MetaModelHasDomainTypes
+			// MetaModelHasDomainTypes, written in its short form: the embedded elements without their links.
 			ReadOnlyCollection<MetaModelHasDomainTypes> metaModelHasDomainTypesInstances = MetaModelHasDomainTypes.GetLinksToDomainTypes(element);
 			// No links means no domainTypes element at all.
 			if (!serializationContext.Result.Failed && (metaModelHasDomainTypesInstances.Count > 0))
@@ -1423,10 +1417,11 @@ namespace Synedor.PDE.LanguageDSL
 					{
 						break;
 					}
-					// Each link is written by the serializer of its own class.
-					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(metaModelHasDomainTypes.GetDomainClass().Id);
-					Debug.Assert(serializer != null, "Cannot find serializer for " + metaModelHasDomainTypes.GetDomainClass().Name + "!");
-					serializer.Write(serializationContext, metaModelHasDomainTypes, writer);
+					// Each embedded element is written by the serializer of its own class.
+					DomainType domainType = metaModelHasDomainTypes.DomainType;
+					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(domainType.GetDomainClass().Id);
+					Debug.Assert(serializer != null, "Cannot find serializer for " + domainType.GetDomainClass().Name + "!");
+					serializer.Write(serializationContext, domainType, writer);
 				}
 				writer.WriteEndElement();
 			}
@@ -1506,7 +1501,7 @@ namespace Synedor.PDE.LanguageDSL
 				writer.WriteEndElement();
 			}
 
-			// MetaModelHasPropertyGridEditors
+			// MetaModelHasPropertyGridEditors, written in its short form: the embedded elements without their links.
 			ReadOnlyCollection<MetaModelHasPropertyGridEditors> metaModelHasPropertyGridEditorsInstances = MetaModelHasPropertyGridEditors.GetLinksToPropertyGridEditors(element);
 			// No links means no propertyGridEditors element at all.
 			if (!serializationContext.Result.Failed && (metaModelHasPropertyGridEditorsInstances.Count > 0))
@@ -1519,10 +1514,11 @@ namespace Synedor.PDE.LanguageDSL
 					{
 						break;
 					}
-					// Each link is written by the serializer of its own class.
-					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(metaModelHasPropertyGridEditors.GetDomainClass().Id);
-					Debug.Assert(serializer != null, "Cannot find serializer for " + metaModelHasPropertyGridEditors.GetDomainClass().Name + "!");
-					serializer.Write(serializationContext, metaModelHasPropertyGridEditors, writer);
+					// Each embedded element is written by the serializer of its own class.
+					PropertyGridEditor propertyGridEditor = metaModelHasPropertyGridEditors.PropertyGridEditor;
+					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(propertyGridEditor.GetDomainClass().Id);
+					Debug.Assert(serializer != null, "Cannot find serializer for " + propertyGridEditor.GetDomainClass().Name + "!");
+					serializer.Write(serializationContext, propertyGridEditor, writer);
 				}
 				writer.WriteEndElement();
 			}

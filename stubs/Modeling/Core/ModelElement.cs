@@ -44,6 +44,8 @@ namespace Microsoft.VisualStudio.Modeling
 				ElementLink link = (ElementLink)this;
 				foreach (RoleAssignment r in roleAssignments)
 				{
+					// A caller may pass a trailing null assignment after the two role players.
+					if (r == null) continue;
 					if (r.RolePlayer != null) link.Attach(partition.DomainDataDirectory.GetDomainRole(r.DomainRoleId), r.RolePlayer, -1);
 					else if (r.RolePlayerMoniker != null) DomainRoleInfo.SetRolePlayerMoniker(link, r.DomainRoleId, r.RolePlayerMoniker);
 				}

@@ -45,21 +45,7 @@ namespace Microsoft.VisualStudio.Modeling
 
 		#region Reading
 		/// <summary>Reads the xml element the reader is on into the element; the reader ends after it.</summary>
-		public virtual void Read(SerializationContext serializationContext, ModelElement element, XmlReader reader)
-		{
-			this.ReadPropertiesFromAttributes(serializationContext, element, reader);
-			if (!serializationContext.Result.Failed && !reader.IsEmptyElement)
-			{
-				SerializationUtilities.SkipToFirstChild(reader);
-				while (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element)
-				{
-					this.ReadElements(serializationContext, element, reader);
-					if (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element)
-						SerializationUtilities.Skip(reader);
-				}
-			}
-			SerializationUtilities.Skip(reader);
-		}
+		public abstract void Read(SerializationContext serializationContext, ModelElement element, XmlReader reader);
 
 		protected virtual void ReadPropertiesFromAttributes(SerializationContext serializationContext, ModelElement element, XmlReader reader)
 		{
@@ -69,26 +55,16 @@ namespace Microsoft.VisualStudio.Modeling
 		{
 		}
 
-		/// <summary>Creates the element if the reader is on this serializer's tag; otherwise null.</summary>
-		public virtual ModelElement TryCreateInstance(SerializationContext serializationContext, XmlReader reader, Partition partition)
-		{
-			if (!serializationContext.Result.Failed && reader.NodeType == XmlNodeType.Element && reader.LocalName == this.XmlTagName)
-				return this.CreateInstance(serializationContext, reader, partition);
-			return null;
-		}
+		/// <summary>Creates the element (of this class or a subclass) if the reader is on its tag; otherwise null.</summary>
+		public abstract ModelElement TryCreateInstance(SerializationContext serializationContext, XmlReader reader, Partition partition);
 
 		protected virtual ModelElement CreateInstance(SerializationContext serializationContext, XmlReader reader, Partition partition)
 		{
 			return null;
 		}
 
-		/// <summary>Creates a moniker if the reader is on this serializer's moniker tag; otherwise null.</summary>
-		public virtual Moniker TryCreateMonikerInstance(SerializationContext serializationContext, XmlReader reader, ModelElement sourceRolePlayer, Guid relDomainClassId, Partition partition)
-		{
-			if (!serializationContext.Result.Failed && reader.NodeType == XmlNodeType.Element && reader.LocalName == this.MonikerTagName)
-				return this.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
-			return null;
-		}
+		/// <summary>Creates a moniker if the reader is on the moniker tag of this class or a subclass; otherwise null.</summary>
+		public abstract Moniker TryCreateMonikerInstance(SerializationContext serializationContext, XmlReader reader, ModelElement sourceRolePlayer, Guid relDomainClassId, Partition partition);
 
 		protected virtual Moniker CreateMonikerInstance(SerializationContext serializationContext, XmlReader reader, ModelElement sourceRolePlayer, Guid relDomainClassId, Partition partition)
 		{
@@ -103,14 +79,8 @@ namespace Microsoft.VisualStudio.Modeling
 			this.Write(serializationContext, element, writer, new RootElementSettings());
 		}
 
-		public virtual void Write(SerializationContext serializationContext, ModelElement element, XmlWriter writer, RootElementSettings rootElementSettings)
-		{
-			writer.WriteStartElement(this.XmlTagName);
-			this.WritePropertiesAsAttributes(serializationContext, element, writer);
-			if (!serializationContext.Result.Failed)
-				this.WriteElements(serializationContext, element, writer);
-			writer.WriteEndElement();
-		}
+		/// <summary>Writes the element; a root element (settings with a target namespace) also gets the namespaces and the version.</summary>
+		public abstract void Write(SerializationContext serializationContext, ModelElement element, XmlWriter writer, RootElementSettings rootElementSettings);
 
 		protected virtual void WritePropertiesAsAttributes(SerializationContext serializationContext, ModelElement element, XmlWriter writer)
 		{
@@ -121,12 +91,7 @@ namespace Microsoft.VisualStudio.Modeling
 		}
 
 		/// <summary>Writes a reference to the element as a moniker tag.</summary>
-		public virtual void WriteMoniker(SerializationContext serializationContext, ModelElement element, XmlWriter writer, ModelElement sourceRolePlayer, DomainRelationshipXmlSerializer relSerializer)
-		{
-			writer.WriteStartElement(this.MonikerTagName);
-			writer.WriteAttributeString(this.MonikerAttributeName, this.CalculateQualifiedName(serializationContext.Directory, element));
-			writer.WriteEndElement();
-		}
+		public abstract void WriteMoniker(SerializationContext serializationContext, ModelElement element, XmlWriter writer, ModelElement sourceRolePlayer, DomainRelationshipXmlSerializer relSerializer);
 		#endregion
 
 		#region Monikers

@@ -65,7 +65,7 @@ namespace Microsoft.VisualStudio.Modeling
 		}
 
 		/// <summary>The namespaces of the behaviours added.</summary>
-		public ReadOnlyCollection<DomainXmlSerializerNamespaceEntry> Namespaces
+		internal ReadOnlyCollection<DomainXmlSerializerNamespaceEntry> Namespaces
 		{
 			get { return this.namespaces.AsReadOnly(); }
 		}

@@ -12,18 +12,13 @@ namespace Microsoft.VisualStudio.Modeling
 		public MonikerKey(string moniker, Guid relationshipDomainClassId, Guid domainClassId, Store store)
 		{
 			this.Moniker = moniker;
-			this.RelationshipDomainClassId = relationshipDomainClassId;
 			this.DomainClassId = domainClassId;
-			this.Store = store;
 		}
 
 		/// <summary>The qualified name, as the class's serializer calculates it.</summary>
 		public string Moniker { get; private set; }
-		/// <summary>The relationship the reference was read for.</summary>
-		public Guid RelationshipDomainClassId { get; private set; }
 		/// <summary>The class the named element is of, or derives from.</summary>
 		public Guid DomainClassId { get; private set; }
-		public Store Store { get; private set; }
 
 		public override string ToString()
 		{
@@ -37,11 +32,9 @@ namespace Microsoft.VisualStudio.Modeling
 		public Moniker(MonikerKey monikerKey, Store store)
 		{
 			this.MonikerKey = monikerKey;
-			this.Store = store;
 		}
 
 		public MonikerKey MonikerKey { get; private set; }
-		public Store Store { get; private set; }
 		/// <summary>File the moniker was read from.</summary>
 		public string Location { get; set; }
 		public int Line { get; set; }
