@@ -618,8 +618,8 @@ namespace Synedor.PDE.LanguageDSL
 				{
 					// The types of the owning metamodel are listed first.
 					result.AddRange(domainProperty.Element.ParentModelContext.MetaModel.DomainTypes);
-					// exactMatch true leaves out instances of subclasses of the role player class.
-					IList<ModelElement> newElements = store.ElementDirectory.FindElements(candidateDomainClassInfo, /*exactMatch*/ true);
+					// With exactMatch false, instances of the (abstract) role player's subclasses are found.
+					IList<ModelElement> newElements = store.ElementDirectory.FindElements(candidateDomainClassInfo, /*exactMatch*/ false);
 					foreach (ModelElement eachCandidate in newElements)
 					{
 						DomainType domainType = eachCandidate as DomainType;
