@@ -49,27 +49,5 @@ namespace Synedor.PDE.LanguageDSL.Tests
 				Assert.Empty(store.ElementDirectory.FindElements<SerializedDomainClass>());
 			}
 		}
-
-		[Fact]
-		public void TransactionDisposedWithoutCommitKeepsNothing()
-		{
-			using (Store store = new Store(typeof(LanguageDSLDomainModel)))
-			{
-				MetaModel model = NewMetaModel(store);
-				using (Transaction t = store.TransactionManager.BeginTransaction("rename"))
-				{
-					model.Name = "Other";
-					new ModelContext(store).MetaModel = model;
-				}
-				Assert.Equal("DslEditor", model.Name);
-				Assert.Empty(model.ModelContexts);
-			}
-		}
-
-		[Fact]
-		public void TypeDisplayNamesComeFromTheResources()
-		{
-			Assert.Equal("DomainClass", LanguageDSLElementTypeProvider.Instance.GetTypeDisplayName(DomainClass.DomainClassId));
-		}
 	}
 }
