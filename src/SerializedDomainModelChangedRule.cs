@@ -31,7 +31,7 @@ namespace Synedor.PDE.LanguageDSL
 			// A locked element is left unchanged.
 			if (e.ModelElement.GetLocks() != Locks.None) return;
 			SerializedDomainModel element = e.ModelElement as SerializedDomainModel;
-			if (element != null)
+			if (element != null && element.Model != null)
 			{
 				// The serialized id attribute name is copied back onto the owning model, keeping
 				// both values in step after commit.
