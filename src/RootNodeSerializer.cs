@@ -1,15 +1,5 @@
 namespace Synedor.PDE.LanguageDSL
 {
-	#region TreeNodeSerializer class
-
-	/// <summary>
-	/// Serializer for TreeNode instances.
-	/// </summary>
-	public class TreeNodeSerializer : TreeNodeSerializerBase
-	{
-	}
-
-	#endregion
 	#region RootNodeSerializer class
 
 	/// <summary>
