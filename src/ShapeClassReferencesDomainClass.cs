@@ -81,7 +81,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// <summary>
 		/// Gets or sets the ShapeClass in the ShapeClassReferencesDomainClass relationship.
 		/// </summary>
-		[global::Microsoft.VisualStudio.Modeling.DomainRole((global::Microsoft.VisualStudio.Modeling.DomainRoleOrder)0, PropertyName = "DomainClass", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.ShapeClassReferencesDomainClass/ShapeClass.PropertyDisplayName", PropagatesCopy = (global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption)(1), Multiplicity = (global::Microsoft.VisualStudio.Modeling.Multiplicity)(2))]
+		[global::Microsoft.VisualStudio.Modeling.DomainRole(global::Microsoft.VisualStudio.Modeling.DomainRoleOrder.Source, PropertyName = "DomainClass", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.ShapeClassReferencesDomainClass/ShapeClass.PropertyDisplayName", PropagatesCopy = global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption.PropagatesCopyToLinkOnly, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.One)]
 		[global::Microsoft.VisualStudio.Modeling.DomainObjectId("1f0822ad-0dde-4b49-bd8e-e4188f7ee076")]
 		[global::Microsoft.VisualStudio.Modeling.Design.DisplayNameResource("Synedor.PDE.LanguageDSL.ShapeClassReferencesDomainClass/ShapeClass.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[global::Microsoft.VisualStudio.Modeling.Design.CategoryResource("Synedor.PDE.LanguageDSL.ShapeClassReferencesDomainClass/ShapeClass.Category", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
@@ -129,7 +129,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// <summary>
 		/// Gets or sets the DomainClass in the ShapeClassReferencesDomainClass relationship.
 		/// </summary>
-		[global::Microsoft.VisualStudio.Modeling.DomainRole((global::Microsoft.VisualStudio.Modeling.DomainRoleOrder)1, PropertyName = "ShapeClasses", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.ShapeClassReferencesDomainClass/DomainClass.PropertyDisplayName", PropagatesCopy = (global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption)(0), Multiplicity = (global::Microsoft.VisualStudio.Modeling.Multiplicity)(0))]
+		[global::Microsoft.VisualStudio.Modeling.DomainRole(global::Microsoft.VisualStudio.Modeling.DomainRoleOrder.Target, PropertyName = "ShapeClasses", PropertyDisplayNameKey = "Synedor.PDE.LanguageDSL.ShapeClassReferencesDomainClass/DomainClass.PropertyDisplayName", PropagatesCopy = global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption.DoNotPropagateCopy, Multiplicity = global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroMany)]
 		[global::Microsoft.VisualStudio.Modeling.DomainObjectId("92a82cdf-1f88-427d-a856-440ae388a6a9")]
 		[global::Microsoft.VisualStudio.Modeling.Design.DisplayNameResource("Synedor.PDE.LanguageDSL.ShapeClassReferencesDomainClass/DomainClass.DisplayName", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
 		[global::Microsoft.VisualStudio.Modeling.Design.CategoryResource("Synedor.PDE.LanguageDSL.ShapeClassReferencesDomainClass/DomainClass.Category", typeof(global::Synedor.PDE.LanguageDSL.LanguageDSLDomainModel), "Synedor.PDE.LanguageDSL.GeneratedCode.DomainModelResx")]
