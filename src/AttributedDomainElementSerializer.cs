@@ -240,7 +240,7 @@ namespace Synedor.PDE.LanguageDSL
 				}
 				else
 				{
-					// Also accept full form relationship as input for compatibilty between schema versions.
+					// Also accept short form relationship as input for compatibilty between schema versions.
 					DomainClassXmlSerializer domainPropertyFormatSerializer = serializationContext.Directory.GetSerializer(Synedor.PDE.LanguageDSL.DomainProperty.DomainClassId);
 					Debug.Assert(domainPropertyFormatSerializer != null, "Cannot find serializer for DomainProperty!");
 					// Short form: the property element sits directly under <properties> with no
@@ -248,7 +248,7 @@ namespace Synedor.PDE.LanguageDSL
 					DomainProperty newDomainProperty = domainPropertyFormatSerializer.TryCreateInstance(serializationContext, reader, element.Partition) as DomainProperty;
 					if (newDomainProperty != null)
 					{
-						// Report warning for using full relationship form.
+						// Report warning for not using full relationship form.
 						TestDslDefinitionSerializationBehaviorSerializationMessages.ExpectingFullFormRelationship(serializationContext, reader, typeof(AttributedDomainElementHasProperties));
 						
 							// Adding to Properties creates the embedding link. It happens before

@@ -237,17 +237,17 @@ namespace Synedor.PDE.LanguageDSL
 				Debug.Assert(serializer != null, "Cannot find serializer for CreditsHasCreditItems!");
 
 				// Check if a relationship instance is serialized in full form.
-				CreditsHasCreditItems credits = serializer.TryCreateInstance(serializationContext, reader, element.Partition) as CreditsHasCreditItems; 
-				if (credits != null)
+				CreditsHasCreditItems creditsHasCreditItems = serializer.TryCreateInstance(serializationContext, reader, element.Partition) as CreditsHasCreditItems; 
+				if (creditsHasCreditItems != null)
 				{
 					// The Credits end of the link is set from the enclosing element, not from the
 					// XML. Only the other role player is resolved while the link itself is read.
-					DomainRoleInfo.SetRolePlayer(credits, CreditsHasCreditItems.CreditsDomainRoleId, element);
+					DomainRoleInfo.SetRolePlayer(creditsHasCreditItems, CreditsHasCreditItems.CreditsDomainRoleId, element);
 					// The serializer is looked up again from the created instance's actual class,
 					// so a derived relationship is read with its own serializer.
-					serializer = serializationContext.Directory.GetSerializer(credits.GetDomainClass().Id);
-					Debug.Assert(serializer != null, "Cannot find serializer for " + credits.GetDomainClass().Name + "!");
-					serializer.Read(serializationContext, credits, reader);
+					serializer = serializationContext.Directory.GetSerializer(creditsHasCreditItems.GetDomainClass().Id);
+					Debug.Assert(serializer != null, "Cannot find serializer for " + creditsHasCreditItems.GetDomainClass().Name + "!");
+					serializer.Read(serializationContext, creditsHasCreditItems, reader);
 				}
 				else
 				{

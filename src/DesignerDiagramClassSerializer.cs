@@ -567,8 +567,8 @@ namespace Synedor.PDE.LanguageDSL
             if (element == null)
                 throw new ArgumentNullException("element");
 
-            DesignerDiagramClass modelColorDefinitions = element as DesignerDiagramClass;
-            Debug.Assert(modelColorDefinitions != null, "Expecting an instance of DesignerDiagramClass!");
+            DesignerDiagramClass designerDiagramClass = element as DesignerDiagramClass;
+            Debug.Assert(designerDiagramClass != null, "Expecting an instance of DesignerDiagramClass!");
 
 			// Only the Guid is used, with no type prefix, so references stay unique only while ids
 			// do not repeat across the types serialized in one document.

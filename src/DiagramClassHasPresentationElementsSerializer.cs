@@ -418,13 +418,13 @@ namespace Synedor.PDE.LanguageDSL
 			Debug.Assert(partition != null);
 			if (partition == null)
 				throw new ArgumentNullException("partition");
-			Moniker newElement = null;
+			Moniker newMoniker = null;
 			if (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == System.Xml.XmlNodeType.Element)
 			{
 				string name = reader.LocalName;
 				if (String.Compare(name, this.MonikerTagName, StringComparison.CurrentCulture) == 0)
 				{
-					newElement = this.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
+					newMoniker = this.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
 				}
 				else
 				{
@@ -440,11 +440,11 @@ namespace Synedor.PDE.LanguageDSL
 					{
 						DiagramClassHasPresentationElementsSerializer serializer = serializationContext.Directory.GetSerializer(domainClass.Id) as DiagramClassHasPresentationElementsSerializer;
 						Debug.Assert(serializer != null, "Cannot find serializer for " + ((DomainObjectInfo)(domainClass)).Name + "!");
-						newElement = serializer.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
+						newMoniker = serializer.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
 					}
 				}
 			}
-			return newElement;
+			return newMoniker;
 		}
 
 		/// <summary>

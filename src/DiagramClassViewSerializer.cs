@@ -222,7 +222,7 @@ namespace Synedor.PDE.LanguageDSL
 				switch (reader.LocalName)
 				{
 					case "diagramClass":
-						// An empty wrapper such as <rootDiagramNodes/> carries no content and is
+						// An empty wrapper such as <diagramClass/> carries no content and is
 						// only skipped.
 						if (reader.IsEmptyElement)
 						{
@@ -699,11 +699,11 @@ namespace Synedor.PDE.LanguageDSL
 
 			// For this class the qualified name is the element's Guid in "D" form.
 			// CreateMonikerInstance reads back exactly this format.
-			System.String xmlTag = this.CalculateQualifiedName(serializationContext.Directory, element);
-			System.Diagnostics.Debug.Assert(!string.IsNullOrEmpty(xmlTag));
+			System.String qualifiedName = this.CalculateQualifiedName(serializationContext.Directory, element);
+			System.Diagnostics.Debug.Assert(!string.IsNullOrEmpty(qualifiedName));
 
 			writer.WriteStartElement(this.MonikerTagName);
-			LanguageDSLSerializationHelper.Instance.WriteAttributeString(serializationContext, element, writer, MonikerAttributeName, xmlTag);
+			LanguageDSLSerializationHelper.Instance.WriteAttributeString(serializationContext, element, writer, MonikerAttributeName, qualifiedName);
 			writer.WriteEndElement();
 		}
 		
@@ -786,7 +786,7 @@ namespace Synedor.PDE.LanguageDSL
 			if (!serializationContext.Result.Failed)
 			{
 				// IsExpanded property - bool
-				bool isExpandedValue = (bool)instance.IsExpanded;
+				bool isExpandedValue = instance.IsExpanded;
 				string isExpandedAsString = Microsoft.VisualStudio.Modeling.SerializationUtilities.GetString<bool>(serializationContext, isExpandedValue);
 				if (!serializationContext.Result.Failed)
 				{
@@ -836,15 +836,15 @@ namespace Synedor.PDE.LanguageDSL
 		{
 			// The diagramClass wrapper is written only when a link exists, so a view with no
 			// DiagramClass has no empty <diagramClass/> in the output.
-			DiagramClassViewReferencesDiagramClass diagramClassDomainClass = DiagramClassViewReferencesDiagramClass.GetLinkToDiagramClass(element);
-			if (!serializationContext.Result.Failed && diagramClassDomainClass != null)
+			DiagramClassViewReferencesDiagramClass linkToDiagramClass = DiagramClassViewReferencesDiagramClass.GetLinkToDiagramClass(element);
+			if (!serializationContext.Result.Failed && linkToDiagramClass != null)
 			{
 				writer.WriteStartElement("diagramClass");
-				Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializerInstance = serializationContext.Directory.GetSerializer(diagramClassDomainClass.GetDomainClass().Id);
-				System.Diagnostics.Debug.Assert(serializerInstance != null, "Cannot find serializer for " + diagramClassDomainClass.GetDomainClass().Name + "!");
+				Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializerInstance = serializationContext.Directory.GetSerializer(linkToDiagramClass.GetDomainClass().Id);
+				System.Diagnostics.Debug.Assert(serializerInstance != null, "Cannot find serializer for " + linkToDiagramClass.GetDomainClass().Name + "!");
 				// The full relationship form is written. The short moniker form is accepted on
 				// read only with a warning.
-				serializerInstance.Write(serializationContext, diagramClassDomainClass, writer);
+				serializerInstance.Write(serializationContext, linkToDiagramClass, writer);
 				writer.WriteEndElement();
 			}
 

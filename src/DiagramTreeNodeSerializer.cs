@@ -256,9 +256,9 @@ namespace Synedor.PDE.LanguageDSL
 			// Keys use a culture-sensitive, case-sensitive comparer, in line with the tag
 			// comparison in ReadChildElements.
 			derivedClasses = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
-			DomainClassInfo element = domainDataDirectory.GetDomainClass(DiagramTreeNode.DomainClassId);
-			System.Diagnostics.Debug.Assert(element != null, "Cannot find DomainClassInfo for ModelRoot!");
-			ReadOnlyCollection<DomainClassInfo> list = element.AllDescendants;
+			DomainClassInfo rootClassInfo = domainDataDirectory.GetDomainClass(DiagramTreeNode.DomainClassId);
+			System.Diagnostics.Debug.Assert(rootClassInfo != null, "Cannot find DomainClassInfo for ModelRoot!");
+			ReadOnlyCollection<DomainClassInfo> list = rootClassInfo.AllDescendants;
 			if (list != null)
 			{
 				foreach (DomainClassInfo derivedClass in list)
@@ -370,9 +370,9 @@ namespace Synedor.PDE.LanguageDSL
 		{
 			System.Diagnostics.Debug.Assert(derivedClassMonikers == null);
 			derivedClassMonikers = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
-			DomainClassInfo element = domainDataDirectory.GetDomainClass(DiagramTreeNode.DomainClassId);
-			System.Diagnostics.Debug.Assert(element != null, "Cannot find DomainClassInfo for ModelRoot!");
-			ReadOnlyCollection<DomainClassInfo> list = element.AllDescendants;
+			DomainClassInfo rootClassInfo = domainDataDirectory.GetDomainClass(DiagramTreeNode.DomainClassId);
+			System.Diagnostics.Debug.Assert(rootClassInfo != null, "Cannot find DomainClassInfo for ModelRoot!");
+			ReadOnlyCollection<DomainClassInfo> list = rootClassInfo.AllDescendants;
 			if (list != null)
 			{
 				// Unlike the creation table, descendants are not filtered by abstractness here,

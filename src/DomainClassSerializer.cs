@@ -321,7 +321,7 @@ namespace Synedor.PDE.LanguageDSL
                 Debug.Assert(monikerSerializer != null, "Cannot find serializer for DomainClass!");
                 // The moniker is looked up against DomainClass because a base-class reference may
                 // be written in moniker form only, as domainClassMoniker.
-                Moniker moniker = monikerSerializer.TryCreateMonikerInstance(serializationContext, reader, element, DomainClassReferencesBaseClass.DomainClassId, element.Partition) as Moniker;
+                Moniker moniker = monikerSerializer.TryCreateMonikerInstance(serializationContext, reader, element, DomainClassReferencesBaseClass.DomainClassId, element.Partition);
                 if (moniker != null)
                 {
                     // Report deserialization error

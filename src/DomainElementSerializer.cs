@@ -228,10 +228,10 @@ namespace Synedor.PDE.LanguageDSL
     	{
     		// This runs on the derived serializer chosen in TryCreateMonikerInstance, so the
     		// attribute name here is that serializer's override.
-    		string relativeUri = LanguageDSLSerializationHelper.Instance.ReadAttribute(serializationContext, sourceRolePlayer, reader, this.MonikerAttributeName);
+    		string monikerString = LanguageDSLSerializationHelper.Instance.ReadAttribute(serializationContext, sourceRolePlayer, reader, this.MonikerAttributeName);
 			// A missing or empty id is reported and gives null, so reading can go on and collect
 			// further errors.
-			if (string.IsNullOrEmpty(relativeUri))
+			if (string.IsNullOrEmpty(monikerString))
 			{
 				TestDslDefinitionSerializationBehaviorSerializationMessages.MissingMoniker(serializationContext, reader, this.MonikerAttributeName);
 				return null;
@@ -242,11 +242,11 @@ namespace Synedor.PDE.LanguageDSL
 				// The text is parsed as a Guid and rewritten in "D" form so that it matches the
 				// key that CalculateQualifiedName writes. For example, an id written in braces or
 				// with upper-case hex becomes the 36-character lower-case form with hyphens.
-				Guid monikerGuid = new Guid(relativeUri); 
-				relativeUri = monikerGuid.ToString("D", CultureInfo.CurrentCulture);
+				Guid monikerGuid = new Guid(monikerString); 
+				monikerString = monikerGuid.ToString("D", CultureInfo.CurrentCulture);
 				// When this implementation runs, the key uses DomainElement's class id whatever
 				// derived serializer called it, so all descendants share one key space for ids.
-				Moniker result = new Moniker(new MonikerKey(relativeUri, relDomainClassId, DomainElement.DomainClassId, partition.Store), partition.Store);
+				Moniker result = new Moniker(new MonikerKey(monikerString, relDomainClassId, DomainElement.DomainClassId, partition.Store), partition.Store);
 				result.Location = serializationContext.Location;
 				// The position is kept on the moniker so that a reference left unresolved can be
 				// reported at its place in the file.
@@ -260,12 +260,12 @@ namespace Synedor.PDE.LanguageDSL
 			}
 			catch (FormatException)
 			{
-				TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, this.MonikerAttributeName, typeof(Guid), relativeUri);
+				TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, this.MonikerAttributeName, typeof(Guid), monikerString);
 				return null;
 			}
 			catch (OverflowException)
 			{
-				TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, this.MonikerAttributeName, typeof(Guid), relativeUri);
+				TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, this.MonikerAttributeName, typeof(Guid), monikerString);
 				return null;
 			}
     	}

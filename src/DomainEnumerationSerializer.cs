@@ -29,7 +29,7 @@ namespace Synedor.PDE.LanguageDSL
 		public override void Reset()
 		{
 			base.Reset();
-			// The tables are cleared so a reused serializer rebuilds them from the next context's
+			// The table is cleared so a reused serializer rebuilds it from the next context's
 			// directory instead of using stale entries.
 			derivedClasses = null;
 		}

@@ -299,23 +299,23 @@ namespace Synedor.PDE.LanguageDSL
 		/// <param name="partition">partition in which the state is to be read into</param>
 		protected override Microsoft.VisualStudio.Modeling.ModelElement CreateInstance(Microsoft.VisualStudio.Modeling.SerializationContext serializationContext, System.Xml.XmlReader reader, Microsoft.VisualStudio.Modeling.Partition partition)
 		{
-			string tmpAttrib;
+			string idAttribute;
 			
 			// Read the external Id attribute
 			Microsoft.VisualStudio.Modeling.ModelElement node = null;
-			tmpAttrib = reader.GetAttribute("Id");
+			idAttribute = reader.GetAttribute("Id");
 					
 			System.Guid extId;
 			try
 			{
-				if (string.IsNullOrEmpty(tmpAttrib))
+				if (string.IsNullOrEmpty(idAttribute))
 				{
 					extId = System.Guid.NewGuid();
 					TestDslDefinitionSerializationBehaviorSerializationMessages.MissingId(serializationContext, reader, extId);
 				}
 				else
 				{
-					extId = new System.Guid(tmpAttrib);
+					extId = new System.Guid(idAttribute);
 				}  
 				node = new DomainModelTreeViewHasModelTreeNodes(partition, 
 																new Microsoft.VisualStudio.Modeling.RoleAssignment[] 
@@ -332,17 +332,17 @@ namespace Synedor.PDE.LanguageDSL
 			catch (System.ArgumentNullException) // id is null
 			{
 				TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader,
-					"Id", typeof(System.Guid), tmpAttrib);
+					"Id", typeof(System.Guid), idAttribute);
 			}
 			catch (System.FormatException) // badly formed Id
 			{
 				TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader,
-					"Id", typeof(System.Guid), tmpAttrib);
+					"Id", typeof(System.Guid), idAttribute);
 			}
 			catch (System.OverflowException) // badly formed Id
 			{
 				TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader,
-					"Id", typeof(System.Guid), tmpAttrib);
+					"Id", typeof(System.Guid), idAttribute);
 			}
 			return node;
 		}
@@ -461,12 +461,12 @@ namespace Synedor.PDE.LanguageDSL
 		/// <param name="partition">partition in which the state is to be read into</param>
 		protected override Microsoft.VisualStudio.Modeling.Moniker CreateMonikerInstance(Microsoft.VisualStudio.Modeling.SerializationContext serializationContext, System.Xml.XmlReader reader, Microsoft.VisualStudio.Modeling.ModelElement sourceRolePlayer, System.Guid relDomainClassId, Microsoft.VisualStudio.Modeling.Partition partition)
 		{
-			string tmpAttrib;
+			string monikerString;
 			
 			// Read the external Id attribute
-			tmpAttrib = LanguageDSLSerializationHelper.Instance.ReadAttribute(serializationContext, sourceRolePlayer, reader, this.MonikerAttributeName);
+			monikerString = LanguageDSLSerializationHelper.Instance.ReadAttribute(serializationContext, sourceRolePlayer, reader, this.MonikerAttributeName);
 
-			if (string.IsNullOrEmpty(tmpAttrib))
+			if (string.IsNullOrEmpty(monikerString))
 			{
 				TestDslDefinitionSerializationBehaviorSerializationMessages.MissingMoniker(serializationContext, reader, this.MonikerAttributeName);
 				return null;
@@ -475,10 +475,10 @@ namespace Synedor.PDE.LanguageDSL
 			try
 			{
 				// normalize the guid
-				System.Guid tmpguid = new System.Guid(tmpAttrib); 				
-				tmpAttrib = tmpguid.ToString("D", System.Globalization.CultureInfo.CurrentCulture);
+				System.Guid id = new System.Guid(monikerString); 				
+				monikerString = id.ToString("D", System.Globalization.CultureInfo.CurrentCulture);
 
-				Microsoft.VisualStudio.Modeling.Moniker monikerInstance = new Microsoft.VisualStudio.Modeling.Moniker(new Microsoft.VisualStudio.Modeling.MonikerKey(tmpAttrib, relDomainClassId, DomainModelTreeViewHasModelTreeNodes.DomainClassId, partition.Store), partition.Store);
+				Microsoft.VisualStudio.Modeling.Moniker monikerInstance = new Microsoft.VisualStudio.Modeling.Moniker(new Microsoft.VisualStudio.Modeling.MonikerKey(monikerString, relDomainClassId, DomainModelTreeViewHasModelTreeNodes.DomainClassId, partition.Store), partition.Store);
 
 				monikerInstance.Location = serializationContext.Location;
                 
@@ -494,12 +494,12 @@ namespace Synedor.PDE.LanguageDSL
 			catch (System.FormatException) // badly formed id
 			{
 				TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader,
-					this.MonikerAttributeName, typeof(System.Guid), tmpAttrib);
+					this.MonikerAttributeName, typeof(System.Guid), monikerString);
 			}
 			catch (System.OverflowException) // badly formed id
 			{
 				TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader,
-					this.MonikerAttributeName, typeof(System.Guid), tmpAttrib);
+					this.MonikerAttributeName, typeof(System.Guid), monikerString);
 			}
 			return null;
 		}

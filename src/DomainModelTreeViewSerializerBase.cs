@@ -275,12 +275,12 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				// The serializer is looked up on every pass. This keeps each pass independent of
 				// the previous one's reader position and result.
-				Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer DomainModelTreeViewReferencesRootNodesSerializer = serializationContext.Directory.GetSerializer(DomainModelTreeViewReferencesRootNodes.DomainClassId);
-				System.Diagnostics.Debug.Assert(DomainModelTreeViewReferencesRootNodesSerializer != null, "Cannot find serializer for DomainModelTreeViewReferencesRootNodes!");
+				Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer domainModelTreeViewReferencesRootNodesSerializer = serializationContext.Directory.GetSerializer(DomainModelTreeViewReferencesRootNodes.DomainClassId);
+				System.Diagnostics.Debug.Assert(domainModelTreeViewReferencesRootNodesSerializer != null, "Cannot find serializer for DomainModelTreeViewReferencesRootNodes!");
 				// TryCreateInstance gives null when the tag is not a full-form link, including its
 				// derived link types. That null is what sends the reader into the moniker fallback
 				// below.
-				DomainModelTreeViewReferencesRootNodes domainModelTreeViewReferencesRootNodes = DomainModelTreeViewReferencesRootNodesSerializer.TryCreateInstance(serializationContext, reader, element.Partition) as DomainModelTreeViewReferencesRootNodes;
+				DomainModelTreeViewReferencesRootNodes domainModelTreeViewReferencesRootNodes = domainModelTreeViewReferencesRootNodesSerializer.TryCreateInstance(serializationContext, reader, element.Partition) as DomainModelTreeViewReferencesRootNodes;
 				if (domainModelTreeViewReferencesRootNodes != null)
 				{
 					// The source role is set to this view before the link's own serializer reads
@@ -337,11 +337,11 @@ namespace Synedor.PDE.LanguageDSL
 			// form, a bare ModelTreeNode.
 			while (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == System.Xml.XmlNodeType.Element)
 			{
-				Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer DomainModelTreeViewHasModelTreeNodesSerializer = serializationContext.Directory.GetSerializer(DomainModelTreeViewHasModelTreeNodes.DomainClassId);
-				System.Diagnostics.Debug.Assert(DomainModelTreeViewHasModelTreeNodesSerializer != null, "Cannot find serializer for DomainModelTreeViewHasModelTreeNodes!");
+				Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer domainModelTreeViewHasModelTreeNodesSerializer = serializationContext.Directory.GetSerializer(DomainModelTreeViewHasModelTreeNodes.DomainClassId);
+				System.Diagnostics.Debug.Assert(domainModelTreeViewHasModelTreeNodesSerializer != null, "Cannot find serializer for DomainModelTreeViewHasModelTreeNodes!");
 				// A null means the tag is not a full-form link, so the reader tries it as a
 				// directly embedded ModelTreeNode below.
-				DomainModelTreeViewHasModelTreeNodes domainModelTreeViewHasModelTreeNodes = DomainModelTreeViewHasModelTreeNodesSerializer.TryCreateInstance(serializationContext, reader, element.Partition) as DomainModelTreeViewHasModelTreeNodes;
+				DomainModelTreeViewHasModelTreeNodes domainModelTreeViewHasModelTreeNodes = domainModelTreeViewHasModelTreeNodesSerializer.TryCreateInstance(serializationContext, reader, element.Partition) as DomainModelTreeViewHasModelTreeNodes;
 				if (domainModelTreeViewHasModelTreeNodes != null)
 				{
 					// The container role is set before Read so that the embedded node read by the
@@ -353,7 +353,7 @@ namespace Synedor.PDE.LanguageDSL
 				}
 				else
 				{
-					// Full form embedding relationship; create the intermediary; it will get added to the container of its opposite relationship role
+					// Short form embedding relationship; create the intermediary; it will get added to the container of its opposite relationship role
 					Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer elementSerializer = serializationContext.Directory.GetSerializer(Synedor.PDE.LanguageDSL.ModelTreeNode.DomainClassId);
 					System.Diagnostics.Debug.Assert(elementSerializer != null, "Cannot find serializer for ModelTreeNode!");
 					// TryCreateInstance also resolves ModelTreeNode subclasses by their own tags.
@@ -508,7 +508,7 @@ namespace Synedor.PDE.LanguageDSL
 			// Only called when the table is null. Building it twice would trip the duplicate-key
 			// assert below.
 			System.Diagnostics.Debug.Assert(this.derivedClasses == null);
-			// Current-culture ordinal-style lookup mirrors the CurrentCulture comparison used
+			// Current-culture lookup mirrors the CurrentCulture comparison used
 			// against XmlTagName in TryCreateInstance.
 			this.derivedClasses = new System.Collections.Generic.Dictionary<string, Microsoft.VisualStudio.Modeling.DomainClassInfo>(System.StringComparer.CurrentCulture);
 

@@ -225,7 +225,7 @@ namespace Synedor.PDE.LanguageDSL
 		}
 		
 		/// <summary>
-		/// Deserializes the nested elements of this external type from the <see cref="global::System.Xml.XmlReader"/>.
+		/// Deserializes the nested elements of this link from the <see cref="global::System.Xml.XmlReader"/>.
 		/// </summary>
 		/// <param name="serializationContext"><see cref="global::Microsoft.VisualStudio.Modeling.SerializationContext"/> for reading the file.</param>
 		/// <param name="element">Element being deserialized.</param>

@@ -511,7 +511,7 @@ namespace Synedor.PDE.LanguageDSL
 				// A moniker is tried first; only when the inlined element is not a recognised
 				// DomainTypeBase moniker does the code fall back to treating it as a full
 				// relationship instance.
-				Moniker target = (Moniker)domainSerializer.TryCreateMonikerInstance(
+				Moniker target = domainSerializer.TryCreateMonikerInstance(
 					serializationContext,
 					reader,
 					element,

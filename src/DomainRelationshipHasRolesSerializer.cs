@@ -167,31 +167,31 @@ namespace Synedor.PDE.LanguageDSL
 			Debug.Assert(reader != null);
 			if (reader == null) { throw new ArgumentNullException("reader"); }
 
-			ModelElement sourceRolePlayer = null;
+			ModelElement targetRolePlayer = null;
 
-			DomainClassXmlSerializer sourceRolePlayerSerializer = serializationContext.Directory.GetSerializer(DomainRole.DomainClassId);
-			Debug.Assert(sourceRolePlayerSerializer != null, "Cannot find serializer for DomainRole!");
+			DomainClassXmlSerializer targetRolePlayerSerializer = serializationContext.Directory.GetSerializer(DomainRole.DomainClassId);
+			Debug.Assert(targetRolePlayerSerializer != null, "Cannot find serializer for DomainRole!");
 
 			//it is valid for a relationship to have no roleplayer in its xml; just read until we hit the end of the relationship element
 			while (!serializationContext.Result.Failed && !reader.EOF && (reader.NodeType == XmlNodeType.Element))
 			{
 				// Try instantiate the element.
-				sourceRolePlayer = sourceRolePlayerSerializer.TryCreateInstance(serializationContext, reader, element.Partition);
+				targetRolePlayer = targetRolePlayerSerializer.TryCreateInstance(serializationContext, reader, element.Partition);
 				// Only the first element that the DomainRole serializer recognises becomes the
 				// role player; elements before it are reported and skipped, and reading stops
 				// after it so later elements are left for ReadElements.
-				if (sourceRolePlayer != null)
+				if (targetRolePlayer != null)
 				{
 					// Set role player.
 					DomainRoleInfo.SetRolePlayer(
 						element as ElementLink,
 						DomainRelationshipHasRoles.RoleDomainRoleId,
-						sourceRolePlayer);
+						targetRolePlayer);
 
 					// Get serializer for derived class and read the element.
-					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(sourceRolePlayer.GetDomainClass().Id);
-					Debug.Assert(serializer != null, "Cannot find serializer for " + sourceRolePlayer.GetDomainClass().Name + "!");
-					serializer.Read(serializationContext, sourceRolePlayer, reader);
+					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(targetRolePlayer.GetDomainClass().Id);
+					Debug.Assert(serializer != null, "Cannot find serializer for " + targetRolePlayer.GetDomainClass().Name + "!");
+					serializer.Read(serializationContext, targetRolePlayer, reader);
 					break;
 				}
 				else
@@ -203,7 +203,7 @@ namespace Synedor.PDE.LanguageDSL
 
 			// Reached when no child element could be turned into a role player, including when the
 			// context failed or the children ran out first.
-			if (sourceRolePlayer == null)
+			if (targetRolePlayer == null)
 			{
 				TestDslDefinitionSerializationBehaviorSerializationMessages.DanglingRelationship(serializationContext, reader, "DomainRelationshipHasRoles");
 			}
@@ -259,8 +259,7 @@ namespace Synedor.PDE.LanguageDSL
 			Debug.Assert(partition != null);
 			if (partition == null) { throw new ArgumentNullException("partition"); }
 
-			ModelElement result = this.InternalTryCreateInstance(serializationContext, reader, partition, false);
-			return result;
+			return this.InternalTryCreateInstance(serializationContext, reader, partition, false);
 		}
 
 		/// <summary>
@@ -287,8 +286,7 @@ namespace Synedor.PDE.LanguageDSL
 			Debug.Assert(partition != null);
 			if (partition == null) { throw new ArgumentNullException("partition"); }
 
-			ElementLink result = this.InternalTryCreateInstance(serializationContext, reader, partition, true) as ElementLink;
-			return result;
+			return this.InternalTryCreateInstance(serializationContext, reader, partition, true) as ElementLink;
 		}
 
 		/// <summary>
@@ -314,7 +312,7 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				string localName = reader.LocalName;
 
-				// The exact tag is accepted only when derived types are allowed;
+				// The exact tag is accepted only when derivedTypesOnly is false;
 				// TryCreateDerivedInstance passes true so that only tags of derived relationship
 				// classes match.
 				if (!derivedTypesOnly && (string.Compare(localName, this.XmlTagName, StringComparison.CurrentCulture) == 0))
@@ -701,20 +699,19 @@ namespace Synedor.PDE.LanguageDSL
 				LanguageDSLSerializationHelper.Instance.WriteExtensions(serializationContext, element, writer);
 			}
 
-			// Write out the relationship source (embedded inside the relationship).
-			// The target is written as a moniker by DomainRelationshipXmlSerializer.WriteTagContent
+			// Write out the relationship target, the role (embedded inside the relationship).
 			DomainRelationshipHasRoles relationship = element as DomainRelationshipHasRoles;
 			Debug.Assert(relationship != null, "Expecting an instance of DomainRelationshipHasRoles!");
 
 			// The role player is embedded in full inside the link rather than written as a
 			// reference, which is why ReadTargetRolePlayer creates it from the child element.
-			ModelElement sourceRolePlayer = relationship.Role;
-			DomainClassXmlSerializer sourceRolePlayerSerializer = serializationContext.Directory.GetSerializer(sourceRolePlayer.GetDomainClass().Id);
-			Debug.Assert(sourceRolePlayerSerializer != null, "Cannot find serializer for " + sourceRolePlayer.GetDomainClass().Name + "!");
+			ModelElement targetRolePlayer = relationship.Role;
+			DomainClassXmlSerializer targetRolePlayerSerializer = serializationContext.Directory.GetSerializer(targetRolePlayer.GetDomainClass().Id);
+			Debug.Assert(targetRolePlayerSerializer != null, "Cannot find serializer for " + targetRolePlayer.GetDomainClass().Name + "!");
 
 			// The role is written before WriteElements so it comes first on read, where
 			// ReadTargetRolePlayer expects it ahead of other children.
-			sourceRolePlayerSerializer.Write(serializationContext, sourceRolePlayer, writer);
+			targetRolePlayerSerializer.Write(serializationContext, targetRolePlayer, writer);
 
 			if (!serializationContext.Result.Failed)
 			{

@@ -377,20 +377,20 @@ namespace Synedor.PDE.LanguageDSL
 				// 2) DomainRole
 				DomainClassXmlSerializer domainClassSerializer = serializationContext.Directory.GetSerializer(DomainRole.DomainClassId);
 				Debug.Assert(domainClassSerializer != null, "Cannot find serializer for DomainRole!");
-				DomainRole element2 = domainClassSerializer.TryCreateInstance(serializationContext, reader, element.Partition) as DomainRole;
+				DomainRole role = domainClassSerializer.TryCreateInstance(serializationContext, reader, element.Partition) as DomainRole;
 
-				if (element2 != null)
+				if (role != null)
 				{
 					// Simplified form of the relationship
 					TestDslDefinitionSerializationBehaviorSerializationMessages.ExpectingFullFormRelationship(serializationContext, reader, typeof(DomainRelationshipHasRoles));
 
 					// Hook up the simple forms of the relationships
-					element.Roles.Add(element2);
+					element.Roles.Add(role);
 
 					// Nested the inner content
-					innerSerializer = serializationContext.Directory.GetSerializer(element2.GetDomainClass().Id);
-					Debug.Assert(innerSerializer != null, "Cannot find serializer for "+element2.GetDomainClass().Name+"!");
-					innerSerializer.Read(serializationContext, element2, reader);
+					innerSerializer = serializationContext.Directory.GetSerializer(role.GetDomainClass().Id);
+					Debug.Assert(innerSerializer != null, "Cannot find serializer for "+role.GetDomainClass().Name+"!");
+					innerSerializer.Read(serializationContext, role, reader);
 
 					continue;
 				}

@@ -61,7 +61,7 @@ namespace Synedor.PDE.LanguageDSL
 		}
 
 		/// <summary>
-		/// MonikerTagName -- using default value of "monikerReference"
+		/// MonikerTagName -- empty, since this base class has no moniker tag of its own
 		/// </summary>
 		public override string MonikerTagName
 		{
@@ -69,7 +69,7 @@ namespace Synedor.PDE.LanguageDSL
 		}
 
 		/// <summary>
-		/// MonikerAttributeName -- using default value of "moniker"
+		/// MonikerAttributeName -- empty, since this base class has no moniker attribute of its own
 		/// </summary>
 		public override string MonikerAttributeName
 		{
@@ -466,10 +466,10 @@ namespace Synedor.PDE.LanguageDSL
 			
 			// Important note, we cannot use type.IsAssignableFrom(derivedClass.ImplementationClass),
 			// because domain types do not implement the serialization at all
-			DomainClassInfo doErrorDomainClass = domainDataDirectory.GetDomainClass(DomainTypeBase.DomainClassId);
-			Debug.Assert(doErrorDomainClass != null, @"Cannot find DomainClassInfo for ModelRoot!");
+			DomainClassInfo rootDomainClass = domainDataDirectory.GetDomainClass(DomainTypeBase.DomainClassId);
+			Debug.Assert(rootDomainClass != null, @"Cannot find DomainClassInfo for ModelRoot!");
 			
-			ReadOnlyCollection<DomainClassInfo> allDescendants = doErrorDomainClass.AllDescendants;
+			ReadOnlyCollection<DomainClassInfo> allDescendants = rootDomainClass.AllDescendants;
 			if (allDescendants != null)
 			{
 				foreach (DomainClassInfo derivedClass in allDescendants)
@@ -479,10 +479,10 @@ namespace Synedor.PDE.LanguageDSL
 					Type implType = derivedClass.ImplementationClass;
 					if (!implType.IsAbstract)
 					{
-						DomainClassXmlSerializer tmpSerializer = serializationContext.Directory.GetSerializer(derivedClass.Id);
-						if (tmpSerializer != null)
+						DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(derivedClass.Id);
+						if (serializer != null)
 						{
-							string tagName = tmpSerializer.XmlTagName;
+							string tagName = serializer.XmlTagName;
 							if (!string.IsNullOrEmpty(tagName))
 							{
 								// Two subclasses with the same tag are a model error.
@@ -629,20 +629,20 @@ namespace Synedor.PDE.LanguageDSL
 
 			// Important note, we cannot use type.IsAssignableFrom(derivedClass.ImplementationClass),
 			// because domain types do not implement the serialization at all
-			DomainClassInfo doErrorDomainClass = domainDataDirectory.GetDomainClass(DomainTypeBase.DomainClassId);
-			Debug.Assert(doErrorDomainClass != null, @"Cannot find DomainClassInfo for ModelRoot!");
+			DomainClassInfo rootDomainClass = domainDataDirectory.GetDomainClass(DomainTypeBase.DomainClassId);
+			Debug.Assert(rootDomainClass != null, @"Cannot find DomainClassInfo for ModelRoot!");
 
 			// Unlike the element table, abstract subclasses are not filtered out here, because a
 			// moniker only names an existing element and does not create one.
-			ReadOnlyCollection<DomainClassInfo> allDescendants = doErrorDomainClass.AllDescendants;
+			ReadOnlyCollection<DomainClassInfo> allDescendants = rootDomainClass.AllDescendants;
 			if (allDescendants != null)
 			{
 				foreach (DomainClassInfo derivedClass in allDescendants)
 				{
-					DomainClassXmlSerializer tmpSerializer = serializationContext.Directory.GetSerializer(derivedClass.Id);
-					if (tmpSerializer != null)
+					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(derivedClass.Id);
+					if (serializer != null)
 					{
-						string tagName = tmpSerializer.MonikerTagName;
+						string tagName = serializer.MonikerTagName;
 						if (!string.IsNullOrEmpty(tagName))
 						{
 							// Dictionary.Add throws ArgumentException on a duplicate moniker tag,

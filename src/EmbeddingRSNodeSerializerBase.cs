@@ -318,7 +318,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// <param name="serializationContext">The serialization context</param>
 		/// <param name="reader">The reader.</param>
 		/// <param name="partition">Partition</param>
-		/// <returns>DomainType instance</returns>
+		/// <returns>EmbeddingRSNode instance</returns>
 		public override ModelElement TryCreateInstance(SerializationContext serializationContext, XmlReader reader, Partition partition)
 		{
 			Debug.Assert(serializationContext != null);

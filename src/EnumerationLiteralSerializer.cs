@@ -398,11 +398,11 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				foreach (Microsoft.VisualStudio.Modeling.DomainClassInfo derivedClass in allDerivedClasses)
 				{
-					System.Type Type = derivedClass.ImplementationClass;
+					System.Type type = derivedClass.ImplementationClass;
 					// Abstract classes are left out because CreateInstance cannot construct them.
 					// An element tag that would only match an abstract class therefore never
 					// resolves.
-					if (!Type.IsAbstract)
+					if (!type.IsAbstract)
 					{
 						Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(derivedClass.Id);
 						if (serializer != null)

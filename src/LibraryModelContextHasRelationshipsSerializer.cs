@@ -328,11 +328,10 @@ namespace Synedor.PDE.LanguageDSL
 					// the caller treats the element as unrecognised.
 					elementId = new System.Guid(id);
 				}
-				Microsoft.VisualStudio.Modeling.Partition relationshipPartition = partition;
 				// Both role players start as placeholders. The source is filled in by the code
 				// reading the owning context, and the target by ReadTargetRolePlayer; until then
 				// the link has no real ends.
-				return new LibraryModelContextHasRelationships(relationshipPartition,
+				return new LibraryModelContextHasRelationships(partition,
 					new Microsoft.VisualStudio.Modeling.RoleAssignment[]{Microsoft.VisualStudio.Modeling.RoleAssignment.CreatePlaceholderRoleAssignment(LibraryModelContextHasRelationships.LibraryModelContextDomainRoleId), Microsoft.VisualStudio.Modeling.RoleAssignment.CreatePlaceholderRoleAssignment(LibraryModelContextHasRelationships.DomainRelationshipDomainRoleId)}	, 
 					new Microsoft.VisualStudio.Modeling.PropertyAssignment[]{new Microsoft.VisualStudio.Modeling.PropertyAssignment(Microsoft.VisualStudio.Modeling.ElementFactory.IdPropertyAssignment, elementId)});
 			}
@@ -380,14 +379,14 @@ namespace Synedor.PDE.LanguageDSL
 			System.Collections.ObjectModel.ReadOnlyCollection<Microsoft.VisualStudio.Modeling.DomainClassInfo> derivedClassInfos = domainClass.AllDescendants;
 			if (derivedClassInfos != null)
 			{
-				foreach (Microsoft.VisualStudio.Modeling.DomainClassInfo ancestorClassInfo in derivedClassInfos)
+				foreach (Microsoft.VisualStudio.Modeling.DomainClassInfo derivedClassInfo in derivedClassInfos)
 				{
-				    System.Type classType = ancestorClassInfo.ImplementationClass;
+				    System.Type classType = derivedClassInfo.ImplementationClass;
 				    // Abstract descendants cannot be created from XML, so their tags are left out
 				    // and such elements go unrecognised.
 				    if (!classType.IsAbstract)
 				    {
-				        Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(ancestorClassInfo.Id);
+				        Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(derivedClassInfo.Id);
 				        if (serializer != null)
 				        {
 				            string xmlTag = serializer.XmlTagName;
@@ -396,7 +395,7 @@ namespace Synedor.PDE.LanguageDSL
 				                // Two descendants with the same tag would make Add throw in every
 				                // build, so tags must be unique among creatable descendants.
 				                System.Diagnostics.Debug.Assert(!derivedClasses.ContainsKey(xmlTag));
-				                derivedClasses.Add(xmlTag, ancestorClassInfo);
+				                derivedClasses.Add(xmlTag, derivedClassInfo);
 				            }
 				        }
 
@@ -556,16 +555,16 @@ namespace Synedor.PDE.LanguageDSL
 			System.Collections.ObjectModel.ReadOnlyCollection<Microsoft.VisualStudio.Modeling.DomainClassInfo> derivedClassInfos = domainClass.AllDescendants;
 			if (derivedClassInfos != null)
 			{
-				foreach (Microsoft.VisualStudio.Modeling.DomainClassInfo ancestorClassInfo in derivedClassInfos)
+				foreach (Microsoft.VisualStudio.Modeling.DomainClassInfo derivedClassInfo in derivedClassInfos)
 				{
-					Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(ancestorClassInfo.Id);
+					Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(derivedClassInfo.Id);
 					if (serializer != null)
 					{
 						string xmlTag = serializer.MonikerTagName;
 						if (!string.IsNullOrEmpty(xmlTag))
 						{
 							System.Diagnostics.Debug.Assert(!derivedClassMonikers.ContainsKey(xmlTag));
-							derivedClassMonikers.Add(xmlTag, ancestorClassInfo);
+							derivedClassMonikers.Add(xmlTag, derivedClassInfo);
 						}
 					}
 				}

@@ -452,10 +452,10 @@ namespace Synedor.PDE.LanguageDSL
 			ModelElement element = null;
 			if (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element)
 			{
-				string partOneTagName = reader.LocalName;
+				string localName = reader.LocalName;
 				// A tag that matches this class is created here directly. Any other tag may belong
 				// to a derived class and is looked up in the table of descendant tags.
-				if (string.Compare(partOneTagName, this.XmlTagName, StringComparison.CurrentCulture) == 0)
+				if (string.Compare(localName, this.XmlTagName, StringComparison.CurrentCulture) == 0)
 				{
 					element = this.CreateInstance(serializationContext, reader, partition);
 				}
@@ -469,7 +469,7 @@ namespace Synedor.PDE.LanguageDSL
 					DomainClassInfo derivedClass = null;
 					// A tag that is neither this class nor a known descendant yields null. Callers
 					// treat null as not this kind of element.
-					if (this.derivedClasses.TryGetValue(partOneTagName, out derivedClass) && derivedClass != null)
+					if (this.derivedClasses.TryGetValue(localName, out derivedClass) && derivedClass != null)
 					{
 						LibraryModelContextSerializer domainSerializer = serializationContext.Directory.GetSerializer(derivedClass.Id) as LibraryModelContextSerializer;
 						Debug.Assert(domainSerializer != null, "Cannot find serializer for " + derivedClass.Name + "!");
@@ -599,10 +599,10 @@ namespace Synedor.PDE.LanguageDSL
 			Moniker moniker = null;
 			if (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element)
 			{
-				string partTwoTagName = reader.LocalName;
+				string localName = reader.LocalName;
 				// Monikers are matched by moniker tag name, such as libraryModelContextMoniker,
 				// not by the element tag.
-				if (string.Compare(partTwoTagName, this.MonikerTagName, StringComparison.CurrentCulture) == 0)
+				if (string.Compare(localName, this.MonikerTagName, StringComparison.CurrentCulture) == 0)
 				{
 					moniker = this.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
 				}
@@ -616,7 +616,7 @@ namespace Synedor.PDE.LanguageDSL
 					Debug.Assert(this.derivedClassMonikers != null);
 					DomainClassInfo derivedMonikerClass = null;
 					// An unknown moniker tag yields null, so the caller can try other serializers.
-					if (this.derivedClassMonikers.TryGetValue(partTwoTagName, out derivedMonikerClass) && derivedMonikerClass != null)
+					if (this.derivedClassMonikers.TryGetValue(localName, out derivedMonikerClass) && derivedMonikerClass != null)
 					{
 						LibraryModelContextSerializer domainSerializer = serializationContext.Directory.GetSerializer(derivedMonikerClass.Id) as LibraryModelContextSerializer;
 						Debug.Assert(domainSerializer != null, "Cannot find serializer for " + derivedMonikerClass.Name + "!");
@@ -781,7 +781,7 @@ namespace Synedor.PDE.LanguageDSL
 			// was built without build and revision parts.
 			if (rootElementSettings != null && rootElementSettings.Version != null) 	
 				writer.WriteAttributeString("dslVersion", rootElementSettings.Version.ToString(4));
-            // The Id is written before any other attribute so that a reader of this file can
+            // The Id is written before the property attributes so that a reader of this file can
             // rebuild the same identity and resolve monikers to it.
             writer.WriteAttributeString("Id", element.Id.ToString("D", CultureInfo.CurrentCulture));
 

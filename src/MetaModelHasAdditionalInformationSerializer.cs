@@ -429,10 +429,10 @@ namespace Synedor.PDE.LanguageDSL
 					{
 						foreach (DomainClassInfo subClass in subClasses)
 						{
-							Type classInstance = subClass.ImplementationClass;
+							Type implementationClass = subClass.ImplementationClass;
 							// Abstract subclasses cannot be instantiated from XML, so they get no
 							// tag entry.
-							if (!classInstance.IsAbstract)
+							if (!implementationClass.IsAbstract)
 							{
 								DomainClassXmlSerializer subClassSerializer = serializationContext.Directory.GetSerializer(subClass.Id);
 								if (subClassSerializer != null)
@@ -748,11 +748,11 @@ namespace Synedor.PDE.LanguageDSL
             if (directory == null) throw new ArgumentNullException("directory");
             Debug.Assert(element != null);
             if (element == null) throw new ArgumentNullException("element");
-            MetaModelHasAdditionalInformation manager = element as MetaModelHasAdditionalInformation;
-            Debug.Assert(manager != null, "Expecting an instance of MetaModelHasAdditionalInformation!");
+            MetaModelHasAdditionalInformation link = element as MetaModelHasAdditionalInformation;
+            Debug.Assert(link != null, "Expecting an instance of MetaModelHasAdditionalInformation!");
             // The qualified name is just the link's Id in "D" form, with no path. This keeps it
             // equal to the value that CreateMonikerInstance produces after normalising.
-            return manager.Id.ToString("D", CultureInfo.CurrentCulture);
+            return link.Id.ToString("D", CultureInfo.CurrentCulture);
         }
 
         /// <summary>

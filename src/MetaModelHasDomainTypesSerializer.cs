@@ -453,13 +453,13 @@ namespace Synedor.PDE.LanguageDSL
                     DomainClassXmlSerializer derivedClassSerializer = serializationContext.Directory.GetSerializer(derivedClass.Id);
                     if (derivedClassSerializer != null)
                     {
-                        string MonikerTagName = derivedClassSerializer.MonikerTagName;
+                        string monikerTagName = derivedClassSerializer.MonikerTagName;
                         // Classes with an empty moniker tag, this class included, cannot be
                         // referred to by moniker and get no entry.
-                        if (!string.IsNullOrEmpty(MonikerTagName))
+                        if (!string.IsNullOrEmpty(monikerTagName))
                         {
-                            Debug.Assert(!derivedClassMonikers.ContainsKey(MonikerTagName));
-                            derivedClassMonikers.Add(MonikerTagName, derivedClass);
+                            Debug.Assert(!derivedClassMonikers.ContainsKey(monikerTagName));
+                            derivedClassMonikers.Add(monikerTagName, derivedClass);
                         }
                     }
                 }

@@ -679,12 +679,12 @@ namespace Synedor.PDE.LanguageDSL
 		        LanguageDSLSerializationHelper.Instance.WriteExtensions(serializationContext, element , writer);
             }
 
-			MetaModelHasMetaModelLibraries targetType = element as MetaModelHasMetaModelLibraries;
-			Debug.Assert(targetType != null, "Expecting an instance of MetaModelHasMetaModelLibraries!");
+			MetaModelHasMetaModelLibraries instance = element as MetaModelHasMetaModelLibraries;
+			Debug.Assert(instance != null, "Expecting an instance of MetaModelHasMetaModelLibraries!");
 			
 			// The target is written inline inside this element, which mirrors
 			// ReadTargetRolePlayer. A null library would fail here with a NullReferenceException.
-			ModelElement targetRolePlayer = (ModelElement)targetType.MetaModelLibrary;
+			ModelElement targetRolePlayer = (ModelElement)instance.MetaModelLibrary;
 
 			DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(targetRolePlayer.GetDomainClass().Id);
 			Debug.Assert(serializer != null, "Cannot find serializer for " + targetRolePlayer.GetDomainClass().Name + "!");

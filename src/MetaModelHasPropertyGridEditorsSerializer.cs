@@ -348,12 +348,12 @@ namespace Synedor.PDE.LanguageDSL
         private void ConstructDerivedClassesLookupTable(SerializationContext serializationContext, DomainDataDirectory domainDataDirectory)
         {
             Debug.Assert(this.derivedClasses == null);
-            // Tag lookups here and in InternalTryCreateInstance both use culture-sensitive ordinal
+            // Tag lookups here and in InternalTryCreateInstance both use culture-sensitive
             // rules (CurrentCulture), so the two must stay the same for tags to match.
             this.derivedClasses = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
-            DomainClassInfo derivedClassInfo = domainDataDirectory.GetDomainClass(MetaModelHasPropertyGridEditors.DomainClassId);
-            Debug.Assert(derivedClassInfo != null, "Cannot find DomainClassInfo for ModelRoot!");
-            ReadOnlyCollection<DomainClassInfo> subClasses = derivedClassInfo.AllDescendants;
+            DomainClassInfo rootClassInfo = domainDataDirectory.GetDomainClass(MetaModelHasPropertyGridEditors.DomainClassId);
+            Debug.Assert(rootClassInfo != null, "Cannot find DomainClassInfo for ModelRoot!");
+            ReadOnlyCollection<DomainClassInfo> subClasses = rootClassInfo.AllDescendants;
             if (subClasses is object)
             {
                 foreach (DomainClassInfo subClass in subClasses)
@@ -467,9 +467,9 @@ namespace Synedor.PDE.LanguageDSL
         {
             Debug.Assert(this.derivedClassMonikers == null);
             this.derivedClassMonikers = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
-            DomainClassInfo derivedClassInfo = domainDataDirectory.GetDomainClass(MetaModelHasPropertyGridEditors.DomainClassId);
-            Debug.Assert(derivedClassInfo != null, "Cannot find DomainClassInfo for ModelRoot!");
-            ReadOnlyCollection<DomainClassInfo> subClasses = derivedClassInfo.AllDescendants;
+            DomainClassInfo rootClassInfo = domainDataDirectory.GetDomainClass(MetaModelHasPropertyGridEditors.DomainClassId);
+            Debug.Assert(rootClassInfo != null, "Cannot find DomainClassInfo for ModelRoot!");
+            ReadOnlyCollection<DomainClassInfo> subClasses = rootClassInfo.AllDescendants;
             if (subClasses is object)
             {
                 foreach (DomainClassInfo subClass in subClasses)
@@ -567,12 +567,12 @@ namespace Synedor.PDE.LanguageDSL
             if (element == null)
                 throw new ArgumentNullException("element");
 
-            MetaModelHasPropertyGridEditors links = element as MetaModelHasPropertyGridEditors;
-            Debug.Assert(links != null, "Expecting an instance of MetaModelHasPropertyGridEditors!");
+            MetaModelHasPropertyGridEditors link = element as MetaModelHasPropertyGridEditors;
+            Debug.Assert(link != null, "Expecting an instance of MetaModelHasPropertyGridEditors!");
 
             // Qualified by the MetaModel end, the source role player, because that is the element
             // the link is reached from; a link with no MetaModel gets an empty name.
-            ModelElement pointedRolePlayer = links.MetaModel;
+            ModelElement pointedRolePlayer = link.MetaModel;
             if (pointedRolePlayer is object)
             {
                 DomainClassXmlSerializer serializer = directory.GetSerializer(pointedRolePlayer.GetDomainClass().Id);
@@ -598,12 +598,12 @@ namespace Synedor.PDE.LanguageDSL
             if (element == null)
                 throw new ArgumentNullException("element");
 
-            MetaModelHasPropertyGridEditors links = element as MetaModelHasPropertyGridEditors;
-            Debug.Assert(links != null, "Expecting an instance of MetaModelHasPropertyGridEditors!");
+            MetaModelHasPropertyGridEditors link = element as MetaModelHasPropertyGridEditors;
+            Debug.Assert(link != null, "Expecting an instance of MetaModelHasPropertyGridEditors!");
 
             // Uses the same source-end rule as CalculateQualifiedName, so a link with no MetaModel
             // gets an empty qualifier.
-            ModelElement pointedRolePlayer = links.MetaModel;
+            ModelElement pointedRolePlayer = link.MetaModel;
             if (pointedRolePlayer is object)
             {
                 DomainClassXmlSerializer serializer = directory.GetSerializer(pointedRolePlayer.GetDomainClass().Id);

@@ -219,7 +219,7 @@ namespace Synedor.PDE.LanguageDSL
 			    && reader.NodeType == System.Xml.XmlNodeType.Element)
 			{
 				string localName = reader.LocalName;
-				// Tag comparison is ordinal per culture, so case must match exactly:
+				// Tag comparison uses the current culture and is case-sensitive:
 				// "MetaModelHasValidation" does not match "metaModelHasValidation". When
 				// derivedTypesOnly is set, the base tag is never accepted, even if it matches.
 				if (!derivedTypesOnly
@@ -276,12 +276,11 @@ namespace Synedor.PDE.LanguageDSL
 					// makes this method return null instead of throwing.
 					instanceId = new Guid(stringId);
 				}
-				Partition p = partition;
 				// Both role players start as placeholders; the source is filled in by the caller
 				// and the target by ReadTargetRolePlayer.
 				Microsoft.VisualStudio.Modeling.RoleAssignment[] roleAssignments = new  Microsoft.VisualStudio.Modeling.RoleAssignment[]{ Microsoft.VisualStudio.Modeling.RoleAssignment.CreatePlaceholderRoleAssignment(MetaModelHasValidation.MetaModelDomainRoleId), Microsoft.VisualStudio.Modeling.RoleAssignment.CreatePlaceholderRoleAssignment(MetaModelHasValidation.ValidationDomainRoleId)};
 				Microsoft.VisualStudio.Modeling.PropertyAssignment[] properties = new Microsoft.VisualStudio.Modeling.PropertyAssignment[]{new Microsoft.VisualStudio.Modeling.PropertyAssignment(Microsoft.VisualStudio.Modeling.ElementFactory.IdPropertyAssignment, instanceId)};
-				return new  MetaModelHasValidation(p, roleAssignments, properties);
+				return new  MetaModelHasValidation(partition, roleAssignments, properties);
 			}
 			catch (ArgumentNullException)
 			{
@@ -476,10 +475,10 @@ namespace Synedor.PDE.LanguageDSL
 				// with a serializer and a moniker tag is registered.
 				foreach (DomainClassInfo derivedClass in derivedClassesList)
 				{
-					DomainClassXmlSerializer metaModelSerializer = serializationContext.Directory.GetSerializer(derivedClass.Id);
-					if (metaModelSerializer != null)
+					DomainClassXmlSerializer derivedSerializer = serializationContext.Directory.GetSerializer(derivedClass.Id);
+					if (derivedSerializer != null)
 					{
-						string serializerTag = metaModelSerializer.MonikerTagName;
+						string serializerTag = derivedSerializer.MonikerTagName;
 						if (!string.IsNullOrEmpty(serializerTag))
 						{
 							Debug.Assert(!this.derivedClassMonikers.ContainsKey(serializerTag));

@@ -286,11 +286,11 @@ namespace Synedor.PDE.LanguageDSL
 					// caller to report.
 					if (this.derivedClasses.TryGetValue(localName, out derivedClass) && (derivedClass != null))
 					{
-						global::Synedor.PDE.LanguageDSL.MetaModelLibrarySerializerBase __ss = serializationContext.Directory.GetSerializer(derivedClass.Id) as global::Synedor.PDE.LanguageDSL.MetaModelLibrarySerializerBase;
-						System.Diagnostics.Debug.Assert(__ss != null, "Cannot find serializer for " + derivedClass.Name + "!");
+						global::Synedor.PDE.LanguageDSL.MetaModelLibrarySerializerBase derivedSerializer = serializationContext.Directory.GetSerializer(derivedClass.Id) as global::Synedor.PDE.LanguageDSL.MetaModelLibrarySerializerBase;
+						System.Diagnostics.Debug.Assert(derivedSerializer != null, "Cannot find serializer for " + derivedClass.Name + "!");
 						// Creation goes through the derived class's serializer so the subclass's
 						// own type is instantiated.
-						element = __ss.CreateInstance(serializationContext, reader, partition);
+						element = derivedSerializer.CreateInstance(serializationContext, reader, partition);
 					}
 				}
 			}
@@ -355,18 +355,18 @@ namespace Synedor.PDE.LanguageDSL
 					// a tag.
 					if (!type.IsAbstract)
 					{
-						Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer __sss = serializationContext.Directory.GetSerializer(derivedClass.Id);
-						if (__sss != null)
+						Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer derivedSerializer = serializationContext.Directory.GetSerializer(derivedClass.Id);
+						if (derivedSerializer != null)
 						{
-							string className = __sss.XmlTagName;
+							string xmlTagName = derivedSerializer.XmlTagName;
 							// Classes without a serializer, or with no tag name, cannot be matched
 							// from XML, so they are not entered.
-							if (!string.IsNullOrEmpty(className))
+							if (!string.IsNullOrEmpty(xmlTagName))
 							{
 								// Two subclasses sharing a tag would make Dictionary.Add throw.
 								// The assert only flags this in debug builds.
-								System.Diagnostics.Debug.Assert(!this.derivedClasses.ContainsKey(className));
-								this.derivedClasses.Add(className, derivedClass);
+								System.Diagnostics.Debug.Assert(!this.derivedClasses.ContainsKey(xmlTagName));
+								this.derivedClasses.Add(xmlTagName, derivedClass);
 							}
 						}
 					}
@@ -425,9 +425,9 @@ namespace Synedor.PDE.LanguageDSL
 					Microsoft.VisualStudio.Modeling.DomainClassInfo derivedClass = null;
 					if (this.derivedClassMonikers.TryGetValue(localName, out derivedClass) && (derivedClass != null))
 					{
-						global::Synedor.PDE.LanguageDSL.MetaModelLibrarySerializerBase __ss = serializationContext.Directory.GetSerializer(derivedClass.Id) as global::Synedor.PDE.LanguageDSL.MetaModelLibrarySerializerBase;
-						System.Diagnostics.Debug.Assert(__ss != null, "Cannot find serializer for " + derivedClass.Name + "!");
-						moniker = __ss.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
+						global::Synedor.PDE.LanguageDSL.MetaModelLibrarySerializerBase derivedSerializer = serializationContext.Directory.GetSerializer(derivedClass.Id) as global::Synedor.PDE.LanguageDSL.MetaModelLibrarySerializerBase;
+						System.Diagnostics.Debug.Assert(derivedSerializer != null, "Cannot find serializer for " + derivedClass.Name + "!");
+						moniker = derivedSerializer.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
 					}
 				}
 			}
@@ -501,14 +501,14 @@ namespace Synedor.PDE.LanguageDSL
 				{
 					// There is no abstract check here, unlike the element map: any descendant with
 					// a moniker tag can be referenced.
-					Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer __sss = serializationContext.Directory.GetSerializer(derivedClass.Id);
-					if (__sss != null)
+					Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer derivedSerializer = serializationContext.Directory.GetSerializer(derivedClass.Id);
+					if (derivedSerializer != null)
 					{
-						string className = __sss.MonikerTagName;
-						if (!string.IsNullOrEmpty(className))
+						string monikerTagName = derivedSerializer.MonikerTagName;
+						if (!string.IsNullOrEmpty(monikerTagName))
 						{
-							System.Diagnostics.Debug.Assert(!this.derivedClassMonikers.ContainsKey(className));
-							this.derivedClassMonikers.Add(className, derivedClass);
+							System.Diagnostics.Debug.Assert(!this.derivedClassMonikers.ContainsKey(monikerTagName));
+							this.derivedClassMonikers.Add(monikerTagName, derivedClass);
 						}
 					}
 				}

@@ -190,7 +190,7 @@ namespace Synedor.PDE.LanguageDSL
 				// XML is case sensitive, so is the comparison.
 				// First check if it is of my class type
 				string localName = reader.LocalName;
-				// Ordinal-style exact match is intended: tag names differing only in case are
+				// A case-sensitive match is intended: tag names differing only in case are
 				// treated as different types.
 				if (string.Compare(localName, this.XmlTagName, System.StringComparison.CurrentCulture) == 0)
 				{

@@ -445,8 +445,7 @@ namespace Synedor.PDE.LanguageDSL
 			// The qualified name is the element id in "D" form, for example
 			// "0f8fad5b-d9cb-469f-a165-70867728950e", matching the normalised form used when
 			// monikers are read back.
-			string qualifiedName = instanceElement.Id.ToString("D", CultureInfo.CurrentCulture);
-			return qualifiedName;
+			return instanceElement.Id.ToString("D", CultureInfo.CurrentCulture);
 		}
 		/// <summary>
 		/// Calculate the qualifier (if any) to use with this specific moniker.

@@ -148,10 +148,10 @@ namespace Synedor.PDE.LanguageDSL
 			base.ReadPropertiesFromAttributes(serializationContext, element, reader);
 
 			// Resolve the reference to the actual element from the Id
-			ModelTree childElement = element as ModelTree;
+			ModelTree modelTree = element as ModelTree;
 			// The cast is only asserted; in a release build a non-ModelTree element would make
-			// childElement null and fail at the first assignment.
-			Debug.Assert(childElement != null, "Expecting an instance of ModelTree");
+			// modelTree null and fail at the first assignment.
+			Debug.Assert(modelTree != null, "Expecting an instance of ModelTree");
 			
 			// Each attribute is read only while no earlier step has failed, so the first failure
 			// stops the remaining assignments.
@@ -166,7 +166,7 @@ namespace Synedor.PDE.LanguageDSL
 					SortingBehavior typedSortingBehavior;
 					if (SerializationUtilities.TryGetValue<SortingBehavior>(serializationContext, strSortingBehavior, out typedSortingBehavior))
 					{
-						childElement.SortingBehavior = typedSortingBehavior;
+						modelTree.SortingBehavior = typedSortingBehavior;
 					}
 					else
 					{
@@ -184,7 +184,7 @@ namespace Synedor.PDE.LanguageDSL
 					bool typedCanMoveElements;
 					if (SerializationUtilities.TryGetValue<bool>(serializationContext, strCanMoveElements, out typedCanMoveElements))
 					{
-						childElement.CanMoveElements = typedCanMoveElements;
+						modelTree.CanMoveElements = typedCanMoveElements;
 					}
 					else
 					{
@@ -610,14 +610,14 @@ namespace Synedor.PDE.LanguageDSL
 			// Call base to write properties as attributes.
 			base.WritePropertiesAsAttributes(serializationContext, element, writer);
 
-			ModelTree childElement = element as ModelTree;
-			Debug.Assert(childElement != null, "Expecting an instance of ModelTree");
+			ModelTree modelTree = element as ModelTree;
+			Debug.Assert(modelTree != null, "Expecting an instance of ModelTree");
 			
 			SortingBehavior sortingBehaviorValue;
 			string sortingBehaviorString;
 			if (!serializationContext.Result.Failed)
 			{
-				sortingBehaviorValue = childElement.SortingBehavior;
+				sortingBehaviorValue = modelTree.SortingBehavior;
 				sortingBehaviorString = SerializationUtilities.GetString<SortingBehavior>(serializationContext, sortingBehaviorValue);
 
 				if (!serializationContext.Result.Failed)
@@ -637,7 +637,7 @@ namespace Synedor.PDE.LanguageDSL
 			string canMoveElementsString;
 			if (!serializationContext.Result.Failed)
 			{
-				canMoveElementsValue = childElement.CanMoveElements;
+				canMoveElementsValue = modelTree.CanMoveElements;
 				canMoveElementsString = SerializationUtilities.GetString<bool>(serializationContext, canMoveElementsValue);
 
 				if (!serializationContext.Result.Failed)

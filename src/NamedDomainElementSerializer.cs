@@ -263,7 +263,7 @@ namespace Synedor.PDE.LanguageDSL
 			}
 			else
 			{
-				// Convert the value to a Moniker key string. In the case of Guid, we ensure that it is well formatted & uppercase.
+				// Convert the value to a Moniker key string. In the case of Guid, we ensure that it is well formatted & lowercase.
 				try
 				{
 					Guid guidKey = new Guid(attributeValue);
@@ -274,17 +274,17 @@ namespace Synedor.PDE.LanguageDSL
 
 					// The key pairs the id with the relationship and this base class, so the
 					// reference can resolve to any named element.
-					Moniker existingModel = new Moniker(new MonikerKey(attributeValue, relDomainClassId, NamedDomainElement.DomainClassId, partition.Store), partition.Store);
+					Moniker moniker = new Moniker(new MonikerKey(attributeValue, relDomainClassId, NamedDomainElement.DomainClassId, partition.Store), partition.Store);
 					// Location, line and column let errors during later resolution point back to
 					// the source text.
-					existingModel.Location = serializationContext.Location;
+					moniker.Location = serializationContext.Location;
 					IXmlLineInfo lineInfo = reader as IXmlLineInfo;
 					if (lineInfo != null)
 					{
-						existingModel.Line = lineInfo.LineNumber;
-						existingModel.Column = lineInfo.LinePosition;
+						moniker.Line = lineInfo.LineNumber;
+						moniker.Column = lineInfo.LinePosition;
 					}
-					return existingModel;
+					return moniker;
 				}
 				catch (FormatException)
 				{

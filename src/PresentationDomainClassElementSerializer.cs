@@ -126,10 +126,10 @@ namespace Synedor.PDE.LanguageDSL {
                         DomainRoleInfo.SetRolePlayer(link, ShapeClassReferencesDomainClass.ShapeClassDomainRoleId, element);
                         // The link's own serializer reads its attributes and its role player
                         // reference.
-                        DomainClassXmlSerializer rolePlayerSerializer = serializationContext.Directory.GetSerializer(link.GetDomainClass().Id);
-                        Debug.Assert((rolePlayerSerializer != null), ("Cannot find serializer for " 
+                        DomainClassXmlSerializer linkSerializer = serializationContext.Directory.GetSerializer(link.GetDomainClass().Id);
+                        Debug.Assert((linkSerializer != null), ("Cannot find serializer for " 
                                         + (link.GetDomainClass().Name + "!")));
-                        rolePlayerSerializer.Read(serializationContext, link, reader);
+                        linkSerializer.Read(serializationContext, link, reader);
                         // Only the first recognised child is used; the loop stops here so later
                         // siblings are left to the outer Skip.
                         break;

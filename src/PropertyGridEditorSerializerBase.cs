@@ -720,7 +720,7 @@ private Dictionary<string, DomainClassInfo> derivedClassMonikers;
 				return string.Format(CultureInfo.CurrentCulture, "{0}/{1}", modelName, elementName);
 			}
 
-			// The Model's namespace is not a fully qualified path, so ignore it
+			// The Model's namespace is not a fully qualified path, so it is rooted with a leading "/"
 			return string.Format(CultureInfo.CurrentCulture, "/{0}/{1}", modelName, elementName);
 		}
 		

@@ -177,7 +177,7 @@ namespace Synedor.PDE.LanguageDSL
 				}
 			}
 
-			// Throw a serialization exception if required role wasn't found
+			// Report a dangling relationship if required role wasn't found
 			if (monikerReference == null)
 			{
 				global::Synedor.PDE.LanguageDSL.TestDslDefinitionSerializationBehaviorSerializationMessages.DanglingRelationship(serializationContext, reader, global::System.@String.Format(global::System.Globalization.CultureInfo.CurrentCulture, "{0}", "ReferenceRSNodeReferencesShapeRelationshipNodes"));			

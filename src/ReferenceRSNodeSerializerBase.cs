@@ -672,12 +672,12 @@ namespace Synedor.PDE.LanguageDSL
 					// First, attempt to re-read name as a Guid, and store it in normalized form. This will catch
 					// forms like "{3dcc27c8-2c1c-4314-a68a-2160a32e4fea}" which we want in the form
 					// "3dcc27c8-2c1c-4314-a68a-2160a32e4fea".
-					global::System.Guid monikerQualifier = new global::System.Guid(name);
+					global::System.Guid id = new global::System.Guid(name);
 					// The "D" form is 32 lowercase hex digits in 8-4-4-4-12 groups with no braces.
 					// For example, "{...}" and "(...)" inputs both become that same 36-character
 					// text. This must match CalculateQualifiedName, or the key will not find the
 					// element.
-					name = monikerQualifier.ToString("D", global::System.Globalization.CultureInfo.CurrentCulture);
+					name = id.ToString("D", global::System.Globalization.CultureInfo.CurrentCulture);
 					// The key's class is always ReferenceRSNodeBase, not the tag's class. A
 					// reference therefore resolves against any element of the family that has the
 					// same Id.

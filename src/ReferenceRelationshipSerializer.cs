@@ -417,13 +417,13 @@ namespace Synedor.PDE.LanguageDSL
 			if (partition == null) throw new global::System.ArgumentNullException("partition");
 
 
-            global::Microsoft.VisualStudio.Modeling.Moniker element = null;
+            global::Microsoft.VisualStudio.Modeling.Moniker moniker = null;
             if (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == global::System.Xml.XmlNodeType.Element)
             {
                 string name = reader.LocalName;
                 if (String.Compare(name, MonikerTagName, StringComparison.CurrentCulture) == 0)
                 {
-                    element = this.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
+                    moniker = this.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
                 }
                 else
                 {
@@ -436,11 +436,11 @@ namespace Synedor.PDE.LanguageDSL
                     {
                         ReferenceRelationshipSerializer serializer = serializationContext.Directory.GetSerializer(derivedInfo.Id) as ReferenceRelationshipSerializer;
                         System.Diagnostics.Debug.Assert(serializer != null, "Cannot find serializer for " + derivedInfo.Name + "!");
-                        element = serializer.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
+                        moniker = serializer.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
                     }
                 }
             }
-            return element;
+            return moniker;
 		}
 
 		/// <summary>

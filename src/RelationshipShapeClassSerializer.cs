@@ -303,11 +303,11 @@ namespace Synedor.PDE.LanguageDSL
 					// try the next serializer or report the element as unknown.
 					if (derivedClasses.TryGetValue(name, out concreteClass) && (concreteClass != null))
 					{
-						RelationshipShapeClassSerializer baseSerializer = serializationContext.Directory.GetSerializer(concreteClass.Id) as RelationshipShapeClassSerializer;
-						System.Diagnostics.Debug.Assert(baseSerializer != null, "Cannot find serializer for " + concreteClass.Name + "!");
+						RelationshipShapeClassSerializer concreteSerializer = serializationContext.Directory.GetSerializer(concreteClass.Id) as RelationshipShapeClassSerializer;
+						System.Diagnostics.Debug.Assert(concreteSerializer != null, "Cannot find serializer for " + concreteClass.Name + "!");
 						// Creation goes through the derived serializer so that its own
 						// CreateInstance produces the concrete type.
-						instance = baseSerializer.CreateInstance(serializationContext, reader, partition);
+						instance = concreteSerializer.CreateInstance(serializationContext, reader, partition);
 					}
 				}
 			}
@@ -451,9 +451,9 @@ namespace Synedor.PDE.LanguageDSL
 					Microsoft.VisualStudio.Modeling.DomainClassInfo concreteClass = null;
 					if (derivedClassMonikers.TryGetValue(tagName, out concreteClass) && (concreteClass != null))
 					{
-						RelationshipShapeClassSerializer baseSerializer = serializationContext.Directory.GetSerializer(concreteClass.Id) as RelationshipShapeClassSerializer;
-						System.Diagnostics.Debug.Assert(baseSerializer != null, "Cannot find serializer for " + concreteClass.Name + "!");
-						result = baseSerializer.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
+						RelationshipShapeClassSerializer concreteSerializer = serializationContext.Directory.GetSerializer(concreteClass.Id) as RelationshipShapeClassSerializer;
+						System.Diagnostics.Debug.Assert(concreteSerializer != null, "Cannot find serializer for " + concreteClass.Name + "!");
+						result = concreteSerializer.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
 					}
 				}
 			}

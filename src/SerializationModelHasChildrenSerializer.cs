@@ -620,8 +620,7 @@ namespace Synedor.PDE.LanguageDSL
             Debug.Assert(SerializationModelHasChildren != null, "Expecting an instance of SerializationModelHasChildren!");
             // The qualified name is just the link's Id in "D" form, with no qualifier, which is
             // why GetMonikerQualifier returns an empty string.
-            string qn = SerializationModelHasChildren.Id.ToString("D", CultureInfo.CurrentCulture);           
-            return qn;
+            return SerializationModelHasChildren.Id.ToString("D", CultureInfo.CurrentCulture);
         }
 
         /// <summary>

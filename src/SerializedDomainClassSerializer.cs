@@ -277,11 +277,11 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, "Id", typeof(System.Guid), stringId);
 			}
-			catch (System.FormatException)  // This should never happen!
+			catch (System.FormatException)
 			{
 				TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, "Id", typeof(System.Guid), stringId);
 			}
-			catch (System.OverflowException)  // This should never happen!
+			catch (System.OverflowException)
 			{
 				TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, "Id", typeof(System.Guid), stringId);
 			}
@@ -591,9 +591,9 @@ namespace Synedor.PDE.LanguageDSL
 			Debug.Assert(element != null);
 			if (element == null) throw new System.ArgumentNullException("element");
 
-			SerializedDomainClass relInstance = element as SerializedDomainClass;
-			Debug.Assert(relInstance != null, "Expecting an instance of SerializedDomainClass!");
-			return relInstance.Id.ToString("D", System.Globalization.CultureInfo.CurrentCulture);
+			SerializedDomainClass instance = element as SerializedDomainClass;
+			Debug.Assert(instance != null, "Expecting an instance of SerializedDomainClass!");
+			return instance.Id.ToString("D", System.Globalization.CultureInfo.CurrentCulture);
 		}
 		
 		/// <summary>

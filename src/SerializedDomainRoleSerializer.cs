@@ -10,7 +10,7 @@ namespace Synedor.PDE.LanguageDSL {
 		/// </summary>
 		private System.Collections.Generic.Dictionary<string, Microsoft.VisualStudio.Modeling.DomainClassInfo> derivedClasses;
 		/// <summary>
-		/// A dictionary that maps class ids to moniker tag names.
+		/// A dictionary that maps moniker tag names to the corresponding derived class.
 		/// </summary>
 		private System.Collections.Generic.Dictionary<string, Microsoft.VisualStudio.Modeling.DomainClassInfo> derivedClassMonikers;
 		#endregion

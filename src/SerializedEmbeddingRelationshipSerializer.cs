@@ -277,11 +277,11 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, "Id", typeof(System.Guid), stringId);
 			}
-			catch (System.FormatException)  // This should never happen!
+			catch (System.FormatException)
 			{
 				TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, "Id", typeof(System.Guid), stringId);
 			}
-			catch (System.OverflowException)  // This should never happen!
+			catch (System.OverflowException)
 			{
 				TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, "Id", typeof(System.Guid), stringId);
 			}

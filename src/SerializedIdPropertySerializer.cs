@@ -215,7 +215,7 @@ namespace Synedor.PDE.LanguageDSL {
 					if (derivedClasses == null) ConstructDerivedClassesLookupTable(serializationContext, partition.DomainDataDirectory);
 					Debug.Assert(derivedClasses != null);
 					DomainClassInfo info;
-					if (derivedClasses.TryGetValue(tagName, out info) && info != (DomainClassInfo)null)
+					if (derivedClasses.TryGetValue(tagName, out info) && info != null)
 					{
 						// A tag belonging to a derived class is handed to that class's serializer,
 						// so the element is created with the derived type rather than as the base
@@ -278,7 +278,7 @@ namespace Synedor.PDE.LanguageDSL {
 				
 			derivedClasses = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
 			DomainClassInfo domainInfo = domainDataDirectory.GetDomainClass(SerializedIdProperty.DomainClassId);
-			Debug.Assert(domainInfo != (DomainClassInfo)null, "Cannot find DomainClassInfo for ModelRoot!");
+			Debug.Assert(domainInfo != null, "Cannot find DomainClassInfo for ModelRoot!");
 			System.Collections.ObjectModel.ReadOnlyCollection<DomainClassInfo> allDescendants = domainInfo.AllDescendants;
 			if ( allDescendants != null )
 			{
@@ -336,7 +336,7 @@ namespace Synedor.PDE.LanguageDSL {
 					if (derivedClassMonikers == null) ConstructDerivedClassMonikersLookupTable(serializationContext, partition.DomainDataDirectory);
 					Debug.Assert(derivedClassMonikers != null);
 					DomainClassInfo info;
-					if (derivedClassMonikers.TryGetValue(tagName, out info) && info != (DomainClassInfo)null)
+					if (derivedClassMonikers.TryGetValue(tagName, out info) && info != null)
 					{
 						SerializedIdPropertySerializer serializer = serializationContext.Directory.GetSerializer(info.Id) as SerializedIdPropertySerializer;
 						Debug.Assert(serializer != null, "Cannot find serializer for " + info.Name + "!");
@@ -404,7 +404,7 @@ namespace Synedor.PDE.LanguageDSL {
 				
 			derivedClassMonikers = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
 			DomainClassInfo domainInfo = domainDataDirectory.GetDomainClass(SerializedIdProperty.DomainClassId);
-			Debug.Assert(domainInfo != (DomainClassInfo)null, "Cannot find DomainClassInfo for ModelRoot!");
+			Debug.Assert(domainInfo != null, "Cannot find DomainClassInfo for ModelRoot!");
 			System.Collections.ObjectModel.ReadOnlyCollection<DomainClassInfo> allDescendants = domainInfo.AllDescendants;
 			if ( allDescendants != null )
 			{

@@ -508,8 +508,8 @@ namespace Synedor.PDE.LanguageDSL
                     // "{0F8FAD5B-D9CB-469F-A165-70867728950E}" and
                     // "0f8fad5bd9cb469fa16570867728950e" both become
                     // "0f8fad5b-d9cb-469f-a165-70867728950e".
-                    Guid noopGuid = new Guid(moniker);
-                    moniker = noopGuid.ToString("D", CultureInfo.CurrentCulture);
+                    Guid monikerGuid = new Guid(moniker);
+                    moniker = monikerGuid.ToString("D", CultureInfo.CurrentCulture);
                     // The key combines the Guid with the relationship id and this domain class id,
                     // so the same Guid under another relationship yields a different moniker.
                     Moniker monikerInstance = new Moniker(new MonikerKey(moniker, relDomainClassId, SerializedRelationship.DomainClassId, partition.Store), partition.Store);
@@ -702,13 +702,13 @@ namespace Synedor.PDE.LanguageDSL
         {
 			// Links are written in the order returned here, and reading adds them back in document
 			// order.
-			ReadOnlyCollection<SerializedRelationshipHasSerializedDomainRoles> target = SerializedRelationshipHasSerializedDomainRoles.GetLinksToSerializedDomainRoles(element);
+			ReadOnlyCollection<SerializedRelationshipHasSerializedDomainRoles> links = SerializedRelationshipHasSerializedDomainRoles.GetLinksToSerializedDomainRoles(element);
 			// With no links, no container element is written at all, so a file written here never
 			// holds an empty container.
-			if (!serializationContext.Result.Failed && target.Count > 0)
+			if (!serializationContext.Result.Failed && links.Count > 0)
 			{
 				writer.WriteStartElement("serializedDomainRoles");
-				for (int i =0; i < target.Count; ++i)
+				for (int i =0; i < links.Count; ++i)
 				{
 					// Writing stops at the first failure, but the end element below is still
 					// written so that the XML stays balanced.
@@ -717,11 +717,11 @@ namespace Synedor.PDE.LanguageDSL
 						break;
 					}
 
-					SerializedRelationshipHasSerializedDomainRoles relationship = target[i];
+					SerializedRelationshipHasSerializedDomainRoles relationship = links[i];
 					// The serializer is looked up from the actual domain class of each link, so a
 					// link subtype is written by its own serializer.
-					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(((ModelElement)relationship).GetDomainClass().Id);
-					Debug.Assert(serializer != null, "Cannot find serializer for " + (((ModelElement)relationship).GetDomainClass()).Name + "!");
+					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(relationship.GetDomainClass().Id);
+					Debug.Assert(serializer != null, "Cannot find serializer for " + relationship.GetDomainClass().Name + "!");
 					serializer.Write(serializationContext, relationship, writer);
 				}
 				writer.WriteEndElement();

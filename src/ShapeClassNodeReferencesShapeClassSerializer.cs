@@ -652,7 +652,7 @@ namespace Synedor.PDE.LanguageDSL
 			Debug.Assert(instance != null, "Expecting an instance of ShapeClassNodeReferencesShapeClass!");
 			// Pairs with CreateMonikerInstance, which normalizes any read Id to this same "D"
 			// text.
-			return (instance as ModelElement).Id.ToString("D", CultureInfo.CurrentCulture);
+			return instance.Id.ToString("D", CultureInfo.CurrentCulture);
 		}
 		/// <summary>
 		/// Returns the moniker qualifier for <see cref="ShapeClassNodeReferencesShapeClass"/> monikers.

@@ -231,7 +231,7 @@ namespace Synedor.PDE.LanguageDSL
 					}
 					else
 					{
-						// Try to find serializer for full form.
+						// Try to find serializer for short form.
 						global::Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer msr = serializationContext.Directory.GetSerializer(Synedor.PDE.LanguageDSL.PresentationDomainClassElement.DomainClassId);
 						global::System.Diagnostics.Debug.Assert(msr != null, "Cannot find serializer for PresentationDomainClassElement!"); 
 	
@@ -608,12 +608,12 @@ namespace Synedor.PDE.LanguageDSL
 				throw new global::System.ArgumentNullException("relSerializer");
 
 			// calculate the element's qualified name so that it's unique
-			string displayName = CalculateQualifiedName(serializationContext.Directory, element);
-			global::System.Diagnostics.Debug.Assert(!string.IsNullOrEmpty(displayName));
+			string qualifiedName = CalculateQualifiedName(serializationContext.Directory, element);
+			global::System.Diagnostics.Debug.Assert(!string.IsNullOrEmpty(qualifiedName));
 
 			// write moniker
 			writer.WriteStartElement(MonikerTagName);
-			Synedor.PDE.LanguageDSL.LanguageDSLSerializationHelper.Instance.WriteAttributeString(serializationContext, element, writer, MonikerAttributeName, displayName);			
+			Synedor.PDE.LanguageDSL.LanguageDSLSerializationHelper.Instance.WriteAttributeString(serializationContext, element, writer, MonikerAttributeName, qualifiedName);			
 			writer.WriteEndElement();
 		}
 

@@ -182,7 +182,7 @@ namespace Synedor.PDE.LanguageDSL
 			while (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element)
 			{
 				targetMoniker = rolePlayerSerializer.TryCreateMonikerInstance(serializationContext, reader,
-					(ModelElement)((ShapeRelationshipNodeReferencesRelationshipShapeClass)element).ShapeRelationshipNode,
+					((ShapeRelationshipNodeReferencesRelationshipShapeClass)element).ShapeRelationshipNode,
 					ShapeRelationshipNodeReferencesRelationshipShapeClass.DomainClassId, element.Partition);
 				if (targetMoniker != null)
 				{
@@ -344,17 +344,17 @@ namespace Synedor.PDE.LanguageDSL
 		/// <returns>An instance of ShapeRelationshipNodeReferencesRelationshipShapeClass relationship.</returns>
 		protected override ModelElement CreateInstance(SerializationContext serializationContext, XmlReader reader, Partition partition)
 		{
-			string typeName = reader.GetAttribute("Id");
+			string idString = reader.GetAttribute("Id");
 			Guid id;
 
 			try
 			{
 				// A missing or empty Id is not fatal here. A fresh Guid is generated and a message
 				// is logged, so the link still gets created.
-				if (String.IsNullOrEmpty(typeName))
+				if (String.IsNullOrEmpty(idString))
 				{
 					id = Guid.NewGuid();
-					// Id is a mandatory attribute, generate a new Id and bail.
+					// Id is a mandatory attribute, generate a new Id and carry on.
 					SerializationMessages.MissingId(serializationContext, reader, id);
 				}
 				else
@@ -362,7 +362,7 @@ namespace Synedor.PDE.LanguageDSL
 					// Invalid text makes the Guid constructor throw FormatException or
 					// OverflowException. These are caught below, reported as an invalid Id, and
 					// the method returns null.
-					id = new Guid(typeName);
+					id = new Guid(idString);
 				}
 
 				// Both role players start as placeholders. The target is filled in later by
@@ -378,16 +378,16 @@ namespace Synedor.PDE.LanguageDSL
 			}
 			catch (ArgumentNullException)
 			{
-				SerializationMessages.InvalidPropertyValue(serializationContext, reader, "Id", typeof(Guid), typeName);
+				SerializationMessages.InvalidPropertyValue(serializationContext, reader, "Id", typeof(Guid), idString);
 			}
 			catch (FormatException)
 			{
-				SerializationMessages.InvalidPropertyValue(serializationContext, reader, "Id", typeof(Guid), typeName);
+				SerializationMessages.InvalidPropertyValue(serializationContext, reader, "Id", typeof(Guid), idString);
 				
 			}
 			catch (OverflowException)
 			{
-				SerializationMessages.InvalidPropertyValue(serializationContext, reader, "Id", typeof(Guid), typeName);
+				SerializationMessages.InvalidPropertyValue(serializationContext, reader, "Id", typeof(Guid), idString);
 			}
 			return null;
 		}
@@ -506,10 +506,10 @@ namespace Synedor.PDE.LanguageDSL
 		/// <returns>An instance of ShapeRelationshipNodeReferencesRelationshipShapeClass relationship moniker.</returns>
 		protected override Moniker CreateMonikerInstance(SerializationContext serializationContext, XmlReader reader, ModelElement sourceRolePlayer, Guid relDomainClassId, Partition partition)
 		{
-			string typeName = LanguageDSLSerializationHelper.Instance.ReadAttribute(serializationContext, sourceRolePlayer, reader, MonikerAttributeName);
+			string monikerString = LanguageDSLSerializationHelper.Instance.ReadAttribute(serializationContext, sourceRolePlayer, reader, MonikerAttributeName);
 			// Unlike CreateInstance, a missing moniker Id cannot be replaced by a generated one
 			// because it must match an existing link. It is reported and null is returned.
-			if (string.IsNullOrEmpty(typeName))
+			if (string.IsNullOrEmpty(monikerString))
 			{
 				// Id is a mandatory attribute, return null and bail.
 				SerializationMessages.MissingMoniker(serializationContext, reader, MonikerAttributeName);
@@ -518,12 +518,12 @@ namespace Synedor.PDE.LanguageDSL
 
 			try
 			{
-				Guid id = new Guid(typeName);
+				Guid id = new Guid(monikerString);
 				// The parsed Guid is reformatted to the "D" form so that any accepted input
 				// spelling, such as braces or no hyphens, yields the same key text as
 				// CalculateQualifiedName writes.
-				typeName = id.ToString("D", CultureInfo.CurrentCulture);
-				Moniker moniker = new Moniker(new MonikerKey(typeName, relDomainClassId, ShapeRelationshipNodeReferencesRelationshipShapeClass.DomainClassId, partition.Store), partition.Store);
+				monikerString = id.ToString("D", CultureInfo.CurrentCulture);
+				Moniker moniker = new Moniker(new MonikerKey(monikerString, relDomainClassId, ShapeRelationshipNodeReferencesRelationshipShapeClass.DomainClassId, partition.Store), partition.Store);
 				moniker.Location = serializationContext.Location;
 				// Line and column are recorded only when the reader exposes line info, so
 				// unresolved-moniker messages can point into the file.
@@ -537,11 +537,11 @@ namespace Synedor.PDE.LanguageDSL
 			}
 			catch (FormatException)
 			{
-				SerializationMessages.InvalidPropertyValue(serializationContext, reader, MonikerAttributeName, typeof(Guid), typeName);
+				SerializationMessages.InvalidPropertyValue(serializationContext, reader, MonikerAttributeName, typeof(Guid), monikerString);
 			}
 			catch (OverflowException)
 			{
-				SerializationMessages.InvalidPropertyValue(serializationContext, reader, MonikerAttributeName, typeof(Guid), typeName);
+				SerializationMessages.InvalidPropertyValue(serializationContext, reader, MonikerAttributeName, typeof(Guid), monikerString);
 			}
 			return null;
 		}

@@ -418,7 +418,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// </summary>
 		/// <param name="serializationContext"><see cref="SerializationContext"/> for the operation.</param>
 		/// <param name="element">The element to write.</param>
-		/// <param name="writer"><see cref="XmlReader"/> to write element information to.</param>
+		/// <param name="writer"><see cref="XmlWriter"/> to write element information to.</param>
 		/// <param name="sourceRolePlayer">The source element for the indirect relationship.</param>
 		/// <param name="relSerializer">The relationship serializer used to write the child element.</param>
 		public override void WriteMoniker(SerializationContext serializationContext, ModelElement element, XmlWriter writer, ModelElement sourceRolePlayer, DomainRelationshipXmlSerializer relSerializer)

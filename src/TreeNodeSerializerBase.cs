@@ -19,7 +19,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// </summary>
 		private Dictionary<string, DomainClassInfo> derivedClasses;
 		/// <summary>
-		/// Maps Moniker tag name to the DomainClass, which is not abstract.
+		/// Maps Moniker tag name to the DomainClass, abstract ones included.
 		/// We lazily construct this during moniker instantiation.
 		/// </summary>
 		private Dictionary<string, DomainClassInfo> derivedClassMonikers;
@@ -302,8 +302,8 @@ namespace Synedor.PDE.LanguageDSL
 					{
 						// set the relationship
 						DomainRoleInfo.SetRolePlayer(instance, TreeNodeReferencesDomainElement.TreeNodeDomainRoleId, element);
-						DomainClassXmlSerializer subSerializer = serializationContext.Directory.GetSerializer(((DomainObjectInfo)instance.GetDomainClass()).Id);
-						Debug.Assert(subSerializer != null, "Cannot find serializer for " + ((DomainObjectInfo)instance.GetDomainClass()).Name + "!");
+						DomainClassXmlSerializer subSerializer = serializationContext.Directory.GetSerializer(instance.GetDomainClass().Id);
+						Debug.Assert(subSerializer != null, "Cannot find serializer for " + instance.GetDomainClass().Name + "!");
 						subSerializer.Read(serializationContext, instance, reader);
 						return;
 					}
@@ -349,8 +349,8 @@ namespace Synedor.PDE.LanguageDSL
 				{
 					// set the relationship
 					DomainRoleInfo.SetRolePlayer(instance, TreeNodeReferencesEmbeddingRSNodes.TreeNodeDomainRoleId, element);
-					DomainClassXmlSerializer subSerializer = serializationContext.Directory.GetSerializer(((DomainObjectInfo)instance.GetDomainClass()).Id);
-					Debug.Assert(subSerializer != null, "Cannot find serializer for " + ((DomainObjectInfo)instance.GetDomainClass()).Name + "!");
+					DomainClassXmlSerializer subSerializer = serializationContext.Directory.GetSerializer(instance.GetDomainClass().Id);
+					Debug.Assert(subSerializer != null, "Cannot find serializer for " + instance.GetDomainClass().Name + "!");
 					subSerializer.Read(serializationContext, instance, reader);
 				}
 				else
@@ -393,8 +393,8 @@ namespace Synedor.PDE.LanguageDSL
 				{
 					// set the relationship
 					DomainRoleInfo.SetRolePlayer(instance, TreeNodeReferencesInheritanceNodes.TreeNodeDomainRoleId, element);
-					DomainClassXmlSerializer subSerializer = serializationContext.Directory.GetSerializer(((DomainObjectInfo)instance.GetDomainClass()).Id);
-					Debug.Assert(subSerializer != null, "Cannot find serializer for " + ((DomainObjectInfo)instance.GetDomainClass()).Name + "!");
+					DomainClassXmlSerializer subSerializer = serializationContext.Directory.GetSerializer(instance.GetDomainClass().Id);
+					Debug.Assert(subSerializer != null, "Cannot find serializer for " + instance.GetDomainClass().Name + "!");
 					subSerializer.Read(serializationContext, instance, reader);
 				}
 				else
@@ -437,8 +437,8 @@ namespace Synedor.PDE.LanguageDSL
 				{
 					// set the relationship
 					DomainRoleInfo.SetRolePlayer(instance, TreeNodeReferencesReferenceRSNodes.TreeNodeDomainRoleId, element);
-					DomainClassXmlSerializer subSerializer = serializationContext.Directory.GetSerializer(((DomainObjectInfo)instance.GetDomainClass()).Id);
-					Debug.Assert(subSerializer != null, "Cannot find serializer for " + ((DomainObjectInfo)instance.GetDomainClass()).Name + "!");
+					DomainClassXmlSerializer subSerializer = serializationContext.Directory.GetSerializer(instance.GetDomainClass().Id);
+					Debug.Assert(subSerializer != null, "Cannot find serializer for " + instance.GetDomainClass().Name + "!");
 					subSerializer.Read(serializationContext, instance, reader);
 				}
 				else
@@ -481,8 +481,8 @@ namespace Synedor.PDE.LanguageDSL
 				{
 					// set the relationship
 					DomainRoleInfo.SetRolePlayer(instance, TreeNodeReferencesShapeClassNodes.TreeNodeDomainRoleId, element);
-					DomainClassXmlSerializer subSerializer = serializationContext.Directory.GetSerializer(((DomainObjectInfo)instance.GetDomainClass()).Id);
-					Debug.Assert(subSerializer != null, "Cannot find serializer for " + ((DomainObjectInfo)instance.GetDomainClass()).Name + "!");
+					DomainClassXmlSerializer subSerializer = serializationContext.Directory.GetSerializer(instance.GetDomainClass().Id);
+					Debug.Assert(subSerializer != null, "Cannot find serializer for " + instance.GetDomainClass().Name + "!");
 					subSerializer.Read(serializationContext, instance, reader);
 				}
 				else
@@ -532,8 +532,8 @@ namespace Synedor.PDE.LanguageDSL
 				DomainClassInfo classInfo = null;
 				if (this.derivedClasses.TryGetValue(xmlTagName, out classInfo) && classInfo != null)
 				{
-					TreeNodeSerializerBase serializer = serializationContext.Directory.GetSerializer(((DomainObjectInfo)classInfo).Id) as TreeNodeSerializerBase;
-					Debug.Assert(serializer != null, "Cannot find serializer for " + ((DomainObjectInfo)classInfo).Name + "!");
+					TreeNodeSerializerBase serializer = serializationContext.Directory.GetSerializer(classInfo.Id) as TreeNodeSerializerBase;
+					Debug.Assert(serializer != null, "Cannot find serializer for " + classInfo.Name + "!");
 					instance = serializer.CreateInstance(serializationContext, reader, partition);
 				}
 			}
@@ -566,7 +566,7 @@ namespace Synedor.PDE.LanguageDSL
 					Type cls = derivedClass.ImplementationClass;
 					if (!cls.IsAbstract)
 					{
-						DomainClassXmlSerializer subSerializer = serializationContext.Directory.GetSerializer(((DomainObjectInfo)derivedClass).Id);
+						DomainClassXmlSerializer subSerializer = serializationContext.Directory.GetSerializer(derivedClass.Id);
 						if (subSerializer != null)
 						{
 							string xmlTagName = subSerializer.XmlTagName;
@@ -609,8 +609,8 @@ namespace Synedor.PDE.LanguageDSL
 				DomainClassInfo classInfo = null;
 				if (this.derivedClassMonikers.TryGetValue(xmlTagName, out classInfo) && classInfo != null)
 				{
-					TreeNodeSerializerBase serializer = serializationContext.Directory.GetSerializer(((DomainObjectInfo)classInfo).Id) as TreeNodeSerializerBase;
-					Debug.Assert(serializer != null, "Cannot find serializer for " + ((DomainObjectInfo)classInfo).Name + "!");
+					TreeNodeSerializerBase serializer = serializationContext.Directory.GetSerializer(classInfo.Id) as TreeNodeSerializerBase;
+					Debug.Assert(serializer != null, "Cannot find serializer for " + classInfo.Name + "!");
 					moniker = serializer.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
 				}
 			}
@@ -655,7 +655,7 @@ namespace Synedor.PDE.LanguageDSL
 			}
 		}
 		/// <summary>
-		/// Construct the lookup table of all DomainClasses, which are derived from TreeNodeBase and non-abstract.
+		/// Construct the lookup table of all DomainClasses, which are derived from TreeNodeBase, abstract ones included.
 		/// </summary>
 		private void ConstructDerivedClassMonikersLookupTable(SerializationContext serializationContext, DomainDataDirectory domainDataDirectory)
 		{
@@ -669,7 +669,7 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				foreach (DomainClassInfo derivedClass in derivedClasses)
 				{
-					DomainClassXmlSerializer subSerializer = serializationContext.Directory.GetSerializer(((DomainObjectInfo)derivedClass).Id);
+					DomainClassXmlSerializer subSerializer = serializationContext.Directory.GetSerializer(derivedClass.Id);
 					if (subSerializer != null)
 					{
 						string monikerTagName = subSerializer.MonikerTagName;
@@ -809,8 +809,8 @@ namespace Synedor.PDE.LanguageDSL
 			if (!serializationContext.Result.Failed && domainElementInstance != null)
 			{
 				writer.WriteStartElement("domainElement");
-				DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(((DomainObjectInfo)domainElementInstance.GetDomainClass()).Id);
-				Debug.Assert(serializer != null, "Cannot find serializer for " + ((DomainObjectInfo)domainElementInstance.GetDomainClass()).Name + "!");
+				DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(domainElementInstance.GetDomainClass().Id);
+				Debug.Assert(serializer != null, "Cannot find serializer for " + domainElementInstance.GetDomainClass().Name + "!");
 				serializer.Write(serializationContext, domainElementInstance, writer);
 				writer.WriteEndElement();
 			}
@@ -825,8 +825,8 @@ namespace Synedor.PDE.LanguageDSL
 					{
 						break;
 					}
-					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(((DomainObjectInfo)instance.GetDomainClass()).Id);
-					Debug.Assert(serializer != null, "Cannot find serializer for " + ((DomainObjectInfo)instance.GetDomainClass()).Name + "!");
+					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(instance.GetDomainClass().Id);
+					Debug.Assert(serializer != null, "Cannot find serializer for " + instance.GetDomainClass().Name + "!");
 					serializer.Write(serializationContext, instance, writer);
 				}
 				writer.WriteEndElement();
@@ -842,8 +842,8 @@ namespace Synedor.PDE.LanguageDSL
 					{
 						break;
 					}
-					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(((DomainObjectInfo)instance.GetDomainClass()).Id);
-					Debug.Assert(serializer != null, "Cannot find serializer for " + ((DomainObjectInfo)instance.GetDomainClass()).Name + "!");
+					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(instance.GetDomainClass().Id);
+					Debug.Assert(serializer != null, "Cannot find serializer for " + instance.GetDomainClass().Name + "!");
 					serializer.Write(serializationContext, instance, writer);
 				}
 				writer.WriteEndElement();
@@ -859,8 +859,8 @@ namespace Synedor.PDE.LanguageDSL
 					{
 						break;
 					}
-					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(((DomainObjectInfo)instance.GetDomainClass()).Id);
-					Debug.Assert(serializer != null, "Cannot find serializer for " + ((DomainObjectInfo)instance.GetDomainClass()).Name + "!");
+					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(instance.GetDomainClass().Id);
+					Debug.Assert(serializer != null, "Cannot find serializer for " + instance.GetDomainClass().Name + "!");
 					serializer.Write(serializationContext, instance, writer);
 				}
 				writer.WriteEndElement();
@@ -876,8 +876,8 @@ namespace Synedor.PDE.LanguageDSL
 					{
 						break;
 					}
-					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(((DomainObjectInfo)instance.GetDomainClass()).Id);
-					Debug.Assert(serializer != null, "Cannot find serializer for " + ((DomainObjectInfo)instance.GetDomainClass()).Name + "!");
+					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(instance.GetDomainClass().Id);
+					Debug.Assert(serializer != null, "Cannot find serializer for " + instance.GetDomainClass().Name + "!");
 					serializer.Write(serializationContext, instance, writer);
 				}
 				writer.WriteEndElement();

@@ -17,7 +17,7 @@ namespace Synedor.PDE.LanguageDSL
 
 		/// <summary>
 		/// Private dictionary holding domain class monikers that are derived from the moniker of Validation.
-		/// Note: the monikers of abstract domain classes are not included.
+		/// Note: the monikers of abstract domain classes are included as well.
 		/// The key is equal to the xml tag of the corresponding moniker.
 		/// </summary>
 		private global::System.Collections.Generic.Dictionary<string, global::Microsoft.VisualStudio.Modeling.DomainClassInfo> derivedClassMonikers;

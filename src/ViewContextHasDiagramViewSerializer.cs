@@ -334,7 +334,6 @@ namespace Synedor.PDE.LanguageDSL
 				}
 				else
 					attribId = new Guid(attribValue);
-				Partition tmpPartition = partition;
 				// Both ends start as placeholders. The target is filled by ReadTargetRolePlayer,
 				// and the source is assigned when the owning element attaches the link.
 				RoleAssignment[] roleAssignments = new RoleAssignment[] { RoleAssignment.CreatePlaceholderRoleAssignment(ViewContextHasDiagramView.ViewContextDomainRoleId),
@@ -343,7 +342,7 @@ namespace Synedor.PDE.LanguageDSL
 				// Creates the link with the Id from the file, so monikers written elsewhere as
 				// this Id resolve to it.
 				PropertyAssignment[] propertyAssignments = new PropertyAssignment[] { 			new PropertyAssignment(ElementFactory.IdPropertyAssignment, attribId)};
-				return new ViewContextHasDiagramView(tmpPartition, roleAssignments, propertyAssignments);
+				return new ViewContextHasDiagramView(partition, roleAssignments, propertyAssignments);
 			}
 			catch (ArgumentNullException)
 			{

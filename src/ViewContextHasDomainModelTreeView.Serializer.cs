@@ -152,7 +152,7 @@ namespace Synedor.PDE.LanguageDSL
 				}
 			}
 
-			// Verify that the current node is a closing node.
+			// Move past the rest of this element.
 			SerializationUtilities.Skip(reader);
 		}
 
@@ -529,7 +529,7 @@ namespace Synedor.PDE.LanguageDSL
 				{
 					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(descendant.Id);
 					if (serializer != null)
-					{	// add entries for each domain class which has a specified XmlTagName.
+					{	// add entries for each domain class which has a specified MonikerTagName.
 						string monikerTagName = serializer.MonikerTagName;
 						if (string.IsNullOrEmpty(monikerTagName) == false)
 						{

@@ -294,7 +294,6 @@ namespace Synedor.PDE.LanguageDSL
 					// give null, so no link is created.
 					newGuid = new Guid(id);
 				}
-			    Partition partitionArgument = partition;
 			    // Both roles start as placeholders. The real ModelTree role player is bound later
 			    // in ReadTargetRolePlayer through SetRolePlayer.
 			    RoleAssignment[] roles = new RoleAssignment[]{
@@ -302,7 +301,7 @@ namespace Synedor.PDE.LanguageDSL
 			                                    RoleAssignment.CreatePlaceholderRoleAssignment(ViewHasModelTree.ModelTreeDomainRoleId)};
 			    PropertyAssignment[] properties = new PropertyAssignment[] {
 			                                    new PropertyAssignment(ElementFactory.IdPropertyAssignment, newGuid)};
-			    return new ViewHasModelTree(partitionArgument, roles, properties); 
+			    return new ViewHasModelTree(partition, roles, properties); 
 			}
 			catch (ArgumentNullException) {
 				TestDslDefinitionSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, MonikerAttributeName, typeof(Guid), id);

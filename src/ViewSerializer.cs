@@ -369,7 +369,7 @@ namespace Synedor.PDE.LanguageDSL
 
 				string currentNodeName = reader.LocalName;
 				
-				// The comparison is ordinal-sensitive to case under the current culture. "View"
+				// The comparison is sensitive to case under the current culture. "View"
 				// does not match "view" and goes on to the derived-class lookup instead.
 				if (string.Compare(currentNodeName, this.XmlTagName, StringComparison.CurrentCulture) == 0) // don't change case
 				{
@@ -377,7 +377,7 @@ namespace Synedor.PDE.LanguageDSL
 				}
 				else // Section 2: elements here may be derived from the base class
 				{
-					// construct the DomainClassInfo case insensitive lookup table for derived classes on demand
+					// construct the DomainClassInfo lookup table for derived classes on demand
 					if (derivedClasses == null)
 					{
 						// The table is built once per serializer, on the first tag that is not
@@ -433,11 +433,9 @@ namespace Synedor.PDE.LanguageDSL
 					id = new Guid(idStr);
 				}
 
-				ModelElement element = new View(partition,
+				return new View(partition,
 						new PropertyAssignment(ElementFactory.IdPropertyAssignment, id)
 					);
-				
-				return element;
 			}
 			catch (ArgumentNullException)
 			{
@@ -551,7 +549,7 @@ namespace Synedor.PDE.LanguageDSL
 				}
 				else // Section 2: elements here may be derived from the base class
 				{
-					// construct the DomainClassInfo case insensitive lookup table for derived classes on demand
+					// construct the DomainClassInfo lookup table for derived classes on demand
 					if (derivedClassMonikers == null)
 					{
 						this.ConstructDerivedClassMonikersLookupTable(serializationContext, partition.DomainDataDirectory);
@@ -803,7 +801,7 @@ namespace Synedor.PDE.LanguageDSL
 					// below still closes the wrapper so the XML stays balanced.
 					if (serializationContext.Result.Failed)
 					{
-						// if a serializer failed reading, stop writing immediately
+						// if a serializer failed, stop writing immediately
 						break;
 					}
 					
