@@ -236,8 +236,8 @@ namespace Synedor.PDE.LanguageDSL
 			// The loop walks the source's links, keeping those that point at the given item.
 			foreach (CreditsHasCreditItems link in links)
 			{
-				// Calling target.Equals throws NullReferenceException on a null target, even when
-				// the source has no links.
+				// Calling target.Equals throws NullReferenceException on a null target, but only
+				// when the source has links.
 				if (target.Equals(link.CreditItem))
 				{
 					// Every link whose target equals the given item is collected.

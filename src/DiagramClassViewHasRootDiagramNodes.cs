@@ -242,8 +242,8 @@ namespace Synedor.PDE.LanguageDSL
 					links.Add(link);
 				}
 			}
-			// The result may hold several entries when the same pair is linked more than once; the
-			// relationship attributes do not forbid duplicate links between one view and one node.
+			// The result holds at most one entry, since the RootDiagramNode role has multiplicity
+			// One and a node can therefore be embedded by only one link.
 			return links.AsReadOnly();
 		}
 		/// <summary>

@@ -136,12 +136,12 @@ namespace Synedor.PDE.LanguageDSL
 
 			// Only ModelTreeNode instances are embedded through the ModelTreeNodes role; this must
 			// stay in step with CanMerge, which accepts the same class family.
-			global::Synedor.PDE.LanguageDSL.ModelTreeNode isModelTreeNode = sourceElement as global::Synedor.PDE.LanguageDSL.ModelTreeNode;
-			if (isModelTreeNode != null)
+			global::Synedor.PDE.LanguageDSL.ModelTreeNode modelTreeNode = sourceElement as global::Synedor.PDE.LanguageDSL.ModelTreeNode;
+			if (modelTreeNode != null)
 			{
 				// Adding to the role collection creates a DomainModelTreeViewHasModelTreeNodes
 				// link, which makes this view the node's EmbeddingModelTreeViewModel.
-				ModelTreeNodes.Add(isModelTreeNode);
+				ModelTreeNodes.Add(modelTreeNode);
 				// Returning here keeps a tree node from also reaching the base merge, which would
 				// try to relate it a second time.
 				return;
@@ -171,12 +171,12 @@ namespace Synedor.PDE.LanguageDSL
 				throw new ArgumentNullException("sourceElement");
 			}
 
-			global::Synedor.PDE.LanguageDSL.ModelTreeNode isModelTreeNode = sourceElement as global::Synedor.PDE.LanguageDSL.ModelTreeNode;
-			if (isModelTreeNode != null)
+			global::Synedor.PDE.LanguageDSL.ModelTreeNode modelTreeNode = sourceElement as global::Synedor.PDE.LanguageDSL.ModelTreeNode;
+			if (modelTreeNode != null)
 			{
 				// GetLinks returns every link between this view and the node, so duplicate links,
 				// if any exist, are all removed; an empty result deletes nothing.
-				foreach (global::Microsoft.VisualStudio.Modeling.ElementLink toDelete in DomainModelTreeViewHasModelTreeNodes.GetLinks((global::Synedor.PDE.LanguageDSL.DomainModelTreeView)this, isModelTreeNode))
+				foreach (global::Microsoft.VisualStudio.Modeling.ElementLink toDelete in DomainModelTreeViewHasModelTreeNodes.GetLinks((global::Synedor.PDE.LanguageDSL.DomainModelTreeView)this, modelTreeNode))
 				{
 					// Both role ids are passed to Delete so that deleting the link does not
 					// propagate deletion to either role player; the node and the view survive,
@@ -360,7 +360,7 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				// Writes go through the handler so the store sees ValueChanging and ValueChanged
 				// and the change can be undone; assigning the field directly would skip both.
-				IsEmbeddingTreeExpandedPropertyHandler.Instance.SetValue((global::Synedor.PDE.LanguageDSL.TreeNodeBase)this, value);
+				IsEmbeddingTreeExpandedPropertyHandler.Instance.SetValue(this, value);
 			}
 		}
 
@@ -445,7 +445,7 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				// Routed through the handler for the same undo and notification reasons as
 				// IsEmbeddingTreeExpanded.
-				IsInheritanceTreeExpandedPropertyHandler.Instance.SetValue((global::Synedor.PDE.LanguageDSL.TreeNodeBase)this, value);
+				IsInheritanceTreeExpandedPropertyHandler.Instance.SetValue(this, value);
 			}
 		}
 
@@ -527,7 +527,7 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				// Routed through the handler for the same undo and notification reasons as
 				// IsEmbeddingTreeExpanded.
-				IsReferenceTreeExpandedPropertyHandler.Instance.SetValue((global::Synedor.PDE.LanguageDSL.TreeNodeBase)this, value);
+				IsReferenceTreeExpandedPropertyHandler.Instance.SetValue(this, value);
 			}
 		}
 
@@ -609,7 +609,7 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				// Routed through the handler for the same undo and notification reasons as
 				// IsEmbeddingTreeExpanded.
-				IsShapeMappingTreeExpandedPropertyHandler.Instance.SetValue((global::Synedor.PDE.LanguageDSL.TreeNodeBase)this, value);
+				IsShapeMappingTreeExpandedPropertyHandler.Instance.SetValue(this, value);
 			}
 		}
 
@@ -691,7 +691,7 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				// Routed through the handler for the same undo and notification reasons as
 				// IsEmbeddingTreeExpanded.
-				IsElementHolderPropertyHandler.Instance.SetValue((global::Synedor.PDE.LanguageDSL.TreeNodeBase)this, value);
+				IsElementHolderPropertyHandler.Instance.SetValue(this, value);
 			}
 		}
 
@@ -773,7 +773,7 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				// Routed through the handler for the same undo and notification reasons as
 				// IsEmbeddingTreeExpanded.
-				IsExpandedPropertyHandler.Instance.SetValue((global::Synedor.PDE.LanguageDSL.TreeNodeBase)this, value);
+				IsExpandedPropertyHandler.Instance.SetValue(this, value);
 			}
 		}
 

@@ -187,24 +187,24 @@ namespace Synedor.PDE.LanguageDSL
 		[global::System.Diagnostics.DebuggerStepThrough]
 		public static global::System.Collections.ObjectModel.ReadOnlyCollection<global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget> GetLinks(global::Synedor.PDE.LanguageDSL.DomainRelationship source, global::Synedor.PDE.LanguageDSL.DomainRole target)
 		{
-			global::System.Collections.Generic.List<global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget> tmp1 = new global::System.Collections.Generic.List<global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget>();
+			global::System.Collections.Generic.List<global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget> links = new global::System.Collections.Generic.List<global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget>();
 			// Only links where source plays the Relationship role are fetched. The filter below
 			// then keeps those whose Role end equals target.
-			global::System.Collections.Generic.IList<global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget> tmp2 = global::Microsoft.VisualStudio.Modeling.DomainRoleInfo.GetElementLinks<global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget>(source, global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget.RelationshipDomainRoleId);
-			foreach (global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget tmp3 in tmp2)
+			global::System.Collections.Generic.IList<global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget> all = global::Microsoft.VisualStudio.Modeling.DomainRoleInfo.GetElementLinks<global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget>(source, global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget.RelationshipDomainRoleId);
+			foreach (global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget link in all)
 			{
 				// Calls Equals on target, so a null target throws NullReferenceException as soon
 				// as source has at least one link. If source has no links the loop never runs, and
 				// null passes unnoticed.
-				if (target.Equals(tmp3.Role))
+				if (target.Equals(link.Role))
 				{
-					tmp1.Add(tmp3);
+					links.Add(link);
 				}
 			}
 			// Because the Relationship role is ZeroOne, the returned collection holds zero or one
 			// link in a consistent store. It is wrapped read-only so callers cannot alter the
 			// result list. The store links themselves are unaffected by that wrapper.
-			return tmp1.AsReadOnly();
+			return links.AsReadOnly();
 		}
 	
 		/// <summary>
@@ -216,14 +216,14 @@ namespace Synedor.PDE.LanguageDSL
 		[global::System.Diagnostics.DebuggerStepThrough]
 		public static global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget GetLink(global::Synedor.PDE.LanguageDSL.DomainRelationship source, global::Synedor.PDE.LanguageDSL.DomainRole target)
 		{
-			global::System.Collections.Generic.IList<global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget> tmp1 = global::Microsoft.VisualStudio.Modeling.DomainRoleInfo.GetElementLinks<global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget>(source, global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget.RelationshipDomainRoleId);
-			foreach (global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget tmp2 in tmp1)
+			global::System.Collections.Generic.IList<global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget> links = global::Microsoft.VisualStudio.Modeling.DomainRoleInfo.GetElementLinks<global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget>(source, global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget.RelationshipDomainRoleId);
+			foreach (global::Synedor.PDE.LanguageDSL.DomainRelationshipReferencesTarget link in links)
 			{
 				// A null target throws here only when source has links. With no links the method
 				// simply returns null.
-				if (target.Equals(tmp2.Role))
+				if (target.Equals(link.Role))
 				{
-					return tmp2;
+					return link;
 				}
 			}
 			// Reached both when source has no link and when its link points to a different

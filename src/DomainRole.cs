@@ -84,7 +84,7 @@ namespace Synedor.PDE.LanguageDSL
 		{
 			/// <summary>
 			/// The constructor is private so Instance is the only handler for this property. The
-			/// setters of DomainRole all reach it through that instance.
+			/// Multiplicity setter of DomainRole reaches it through that instance.
 			/// </summary>
 			private MultiplicityPropertyHandler()
 			{

@@ -91,7 +91,7 @@ namespace Synedor.PDE.LanguageDSL
 			
 			// Null simply means this DomainType has no editor assigned, which the ZeroOne
 			// multiplicity permits.
-			return (linksToPropertyGridEditor.Count == 0? null: (global::Synedor.PDE.LanguageDSL.DomainTypeReferencesPropertyGridEditor)linksToPropertyGridEditor[0]);
+			return (linksToPropertyGridEditor.Count == 0? null: linksToPropertyGridEditor[0]);
 		}
 
 		/// <summary>

@@ -270,14 +270,14 @@ namespace Synedor.PDE.LanguageDSL
 		#region GetLinksToTargets
 
 		/// <summary>
-		/// Returns a ReadOnlyCollection of MetaModelHasValidation links to Validation instances, or null if non exist.
+		/// Returns a ReadOnlyCollection of MetaModelHasValidation links to Validation instances, or an empty collection if none exist.
 		/// </summary>
 		/// <returns>ReadOnlyCollection<MetaModelHasValidation></returns>
 		[global::System.Diagnostics.DebuggerStepThrough]
 		public static System.Collections.ObjectModel.ReadOnlyCollection<global::Synedor.PDE.LanguageDSL.MetaModelHasValidation> GetLinks(global::Synedor.PDE.LanguageDSL.MetaModel source, global::Synedor.PDE.LanguageDSL.Validation target)
 		{
 			// The result is built in a fresh list and wrapped read-only. The caller gets an empty
-			// collection, never null, when nothing matches, whatever the summary says.
+			// collection, never null, when nothing matches.
 			System.Collections.Generic.List<global::Synedor.PDE.LanguageDSL.MetaModelHasValidation> links = new System.Collections.Generic.List<global::Synedor.PDE.LanguageDSL.MetaModelHasValidation>();
 			// iterate through the outgoing MetaModelHasValidation links from 'this' MetaModel
 			// and return the subset that connect to the specified Validation target.
@@ -575,7 +575,7 @@ namespace Synedor.PDE.LanguageDSL
 		#region GetLinksToRootNodes
 
 		/// <summary>
-		/// Returns a ReadOnlyCollection of DomainModelTreeViewReferencesRootNodes links to RootNode instances, or null if non exist.
+		/// Returns a ReadOnlyCollection of DomainModelTreeViewReferencesRootNodes links to RootNode instances, or an empty collection if none exist.
 		/// </summary>
 		/// <returns>ReadOnlyCollection<DomainModelTreeViewReferencesRootNodes></returns>
 		[global::System.Diagnostics.DebuggerStepThrough]

@@ -160,20 +160,20 @@ namespace Synedor.PDE.LanguageDSL
 			}
 			if (rootElement != null)
 			{
-				global::Microsoft.VisualStudio.Modeling.DomainClassInfo extension = this.Partition.DomainDataDirectory.GetDomainClass(rootElement.DomainClassId);
+				global::Microsoft.VisualStudio.Modeling.DomainClassInfo rootElementInfo = this.Partition.DomainDataDirectory.GetDomainClass(rootElement.DomainClassId);
 				// The checks use IsDerivedFrom, so subclasses of each accepted type are accepted
 				// as well.
-				if (extension.IsDerivedFrom(global::Synedor.PDE.LanguageDSL.DomainRelationship.DomainClassId))
+				if (rootElementInfo.IsDerivedFrom(global::Synedor.PDE.LanguageDSL.DomainRelationship.DomainClassId))
 				{
 					return true;
 				}
-				if (extension.IsDerivedFrom(global::Synedor.PDE.LanguageDSL.DomainClass.DomainClassId))
+				if (rootElementInfo.IsDerivedFrom(global::Synedor.PDE.LanguageDSL.DomainClass.DomainClassId))
 				{
 					return true;
 				}
 				// SerializationModel is a single-valued role: a second one is refused while one is
 				// linked, so a merge never replaces the existing one in silence.
-				if (extension.IsDerivedFrom(global::Synedor.PDE.LanguageDSL.SerializationModelBase.DomainClassId))
+				if (rootElementInfo.IsDerivedFrom(global::Synedor.PDE.LanguageDSL.SerializationModelBase.DomainClassId))
 				{
 					if (this.SerializationModel != null)
 					{
@@ -181,7 +181,7 @@ namespace Synedor.PDE.LanguageDSL
 					}
 					return true;
 				}
-				if (extension.IsDerivedFrom(global::Synedor.PDE.LanguageDSL.DiagramClass.DomainClassId))
+				if (rootElementInfo.IsDerivedFrom(global::Synedor.PDE.LanguageDSL.DiagramClass.DomainClassId))
 				{
 					return true;
 				}
@@ -426,10 +426,10 @@ namespace Synedor.PDE.LanguageDSL
 			}
 			if (rootElement != null)
 			{
-				global::Microsoft.VisualStudio.Modeling.DomainClassInfo extension = this.Partition.DomainDataDirectory.GetDomainClass(rootElement.DomainClassId);
+				global::Microsoft.VisualStudio.Modeling.DomainClassInfo rootElementInfo = this.Partition.DomainDataDirectory.GetDomainClass(rootElement.DomainClassId);
 				// ModelTree is single-valued: the merge is refused while a tree is linked, so a
 				// merge never overwrites the current tree.
-				if (extension.IsDerivedFrom(global::Synedor.PDE.LanguageDSL.ModelTree.DomainClassId))
+				if (rootElementInfo.IsDerivedFrom(global::Synedor.PDE.LanguageDSL.ModelTree.DomainClassId))
 				{
 					if (this.ModelTree != null)
 					{
@@ -439,7 +439,7 @@ namespace Synedor.PDE.LanguageDSL
 				}
 				// Any BaseViewContext subtype, ExternViewContext among them, may be added; this
 				// role holds many.
-				if (extension.IsDerivedFrom(global::Synedor.PDE.LanguageDSL.BaseViewContext.DomainClassId))
+				if (rootElementInfo.IsDerivedFrom(global::Synedor.PDE.LanguageDSL.BaseViewContext.DomainClassId))
 				{
 					return true;
 				}
@@ -467,10 +467,10 @@ namespace Synedor.PDE.LanguageDSL
 				this.ModelTree = modelTree;
 				return;
 			}
-			BaseViewContext baseViewContexts = sourceElement as BaseViewContext;
-			if (baseViewContexts != null)
+			BaseViewContext baseViewContext = sourceElement as BaseViewContext;
+			if (baseViewContext != null)
 			{
-				this.ViewContexts.Add(baseViewContexts);
+				this.ViewContexts.Add(baseViewContext);
 				return;
 			}
 			// ExtensionElements are dropped here only when the top-level transaction context holds

@@ -239,8 +239,8 @@ namespace Synedor.PDE.LanguageDSL
 				// target.
 				if (target.Equals(link.TargetEmbeddingDiagramNode))
 				{
-					// Duplicate links between the same pair are possible here, because the source
-					// role is ZeroMany. All of them are returned.
+					// At most one link between the same pair can match here, because the target
+					// role has multiplicity One.
 					links.Add(link);
 				}
 			}

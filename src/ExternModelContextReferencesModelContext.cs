@@ -183,7 +183,7 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				return null;
 			}
-			return (global::Synedor.PDE.LanguageDSL.ExternModelContextReferencesModelContext)links[0];
+			return links[0];
 		}
 		/// <summary>
 		/// Gets an enumerable list of ExternModelContextReferencesModelContext links to externModelContextInstances.

@@ -126,12 +126,12 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				// if this is part of an AddExtension, then the source
 				// cannot be a new Element
-				var  isExt = sourceElement as Microsoft.VisualStudio.Modeling.ExtensionElement;
+				var  extensionElement = sourceElement as Microsoft.VisualStudio.Modeling.ExtensionElement;
 				// Skips relinking when the source is an ExtensionElement and the top-level
 				// transaction's context carries this key. Both conditions must hold; a plain
 				// element, or an extension outside that context, still reaches the base
 				// MergeRelate.
-				if (isExt != null &&
+				if (extensionElement != null &&
 					sourceElement.Store.TransactionManager.CurrentTransaction.TopLevelTransaction.Context.ContextInfo.ContainsKey("{9DAFD42A-DC0E-4d78-8C3F-8266B2CF8B33}"))
     				return;
 								
@@ -151,7 +151,7 @@ namespace Synedor.PDE.LanguageDSL
 			if (pInformationItem != null)
 			{
 				// Deletes every link between this pair, not just the first one. The two role ids
-				// passed to Delete say which ends of the link the delete covers.
+				// passed to Delete keep the delete from propagating to either end of the link.
 				foreach (var pLink in FurtherInformationHasInformationItems.GetLinks(this, pInformationItem))
 				{
 					pLink.Delete(FurtherInformationHasInformationItems.FurtherInformationDomainRoleId, FurtherInformationHasInformationItems.InformationItemDomainRoleId);
@@ -485,11 +485,11 @@ namespace Synedor.PDE.LanguageDSL
 				{
 					// if this is part of an AddExtension, then the source
     				// cannot be a new Element
-    				var isExt = sourceElement as Microsoft.VisualStudio.Modeling.ExtensionElement;
+    				var extensionElement = sourceElement as Microsoft.VisualStudio.Modeling.ExtensionElement;
     				// Same extension guard as in FurtherInformation: an ExtensionElement merged
     				// under a top-level transaction whose context holds this key is left unlinked,
     				// and nothing further runs.
-    				if (isExt != null &&
+    				if (extensionElement != null &&
     					sourceElement.Store.TransactionManager.CurrentTransaction.TopLevelTransaction.Context.ContextInfo
 							.ContainsKey("{9DAFD42A-DC0E-4d78-8C3F-8266B2CF8B33}"))
     					return;

@@ -224,8 +224,8 @@ namespace Synedor.PDE.LanguageDSL
 			domainClassToTypeDictionary.Add(TreeNodeReferencesInheritanceNodes.DomainClassId, typeof(TreeNodeReferencesInheritanceNodes));
 			domainClassToTypeDictionary.Add(TreeNodeReferencesReferenceRSNodes.DomainClassId, typeof(TreeNodeReferencesReferenceRSNodes));
 			domainClassToTypeDictionary.Add(TreeNodeReferencesEmbeddingRSNodes.DomainClassId, typeof(TreeNodeReferencesEmbeddingRSNodes));
-			// Entries up to here are element classes; the ...Has... and ...References... entries
-			// before this point are relationship kinds, and they share the same id-to-type table.
+			// Element classes come first; the ...Has... and ...References... entries after them
+			// are relationship kinds, and they share the same id-to-type table.
 			domainClassToTypeDictionary.Add(EmbeddingRSNodeReferencesEmbeddingNode.DomainClassId, typeof(EmbeddingRSNodeReferencesEmbeddingNode));
 
 			//Create the dictionary for the reverse lookup

@@ -23,7 +23,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// <param name="source">Source of the MappingRelationshipShapeClassReferencesTarget relationship.</param>
 		/// <param name="target">Target of the MappingRelationshipShapeClassReferencesTarget relationship.</param>
 		public MappingRelationshipShapeClassReferencesTarget(global::Synedor.PDE.LanguageDSL.MappingRelationshipShapeClass source, global::Synedor.PDE.LanguageDSL.ReferenceRelationship target)
-			: base(source == null ? (global::Microsoft.VisualStudio.Modeling.Partition)null : source.Partition, new global::Microsoft.VisualStudio.Modeling.RoleAssignment[] { new global::Microsoft.VisualStudio.Modeling.RoleAssignment(global::Synedor.PDE.LanguageDSL.MappingRelationshipShapeClassReferencesTarget.MappingRelationshipShapeClassDomainRoleId, source), new global::Microsoft.VisualStudio.Modeling.RoleAssignment(global::Synedor.PDE.LanguageDSL.MappingRelationshipShapeClassReferencesTarget.ReferenceRelationshipDomainRoleId, target) }, null)
+			: base(source == null ? null : source.Partition, new global::Microsoft.VisualStudio.Modeling.RoleAssignment[] { new global::Microsoft.VisualStudio.Modeling.RoleAssignment(global::Synedor.PDE.LanguageDSL.MappingRelationshipShapeClassReferencesTarget.MappingRelationshipShapeClassDomainRoleId, source), new global::Microsoft.VisualStudio.Modeling.RoleAssignment(global::Synedor.PDE.LanguageDSL.MappingRelationshipShapeClassReferencesTarget.ReferenceRelationshipDomainRoleId, target) }, null)
 		{
 		}
 		/// <summary>
@@ -32,7 +32,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// <param name="store">Store where the relationship is to be created.</param>
 		/// <param name="roleAssignments">Role assignments to be performed on the relationship.</param>
 		public MappingRelationshipShapeClassReferencesTarget(global::Microsoft.VisualStudio.Modeling.Store store, params global::Microsoft.VisualStudio.Modeling.RoleAssignment[] roleAssignments)
-			: base(store == null ? (global::Microsoft.VisualStudio.Modeling.Partition)null : store.DefaultPartitionForClass(global::Synedor.PDE.LanguageDSL.MappingRelationshipShapeClassReferencesTarget.DomainClassId), roleAssignments, null)
+			: base(store == null ? null : store.DefaultPartitionForClass(global::Synedor.PDE.LanguageDSL.MappingRelationshipShapeClassReferencesTarget.DomainClassId), roleAssignments, null)
 		{
 		}
 		/// <summary>
@@ -42,7 +42,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// <param name="roleAssignments">Role assignments to be performed on the relationship.</param>
 		/// <param name="propertyAssignments">Property assignments to be performed on the relationship.</param>
 		public MappingRelationshipShapeClassReferencesTarget(global::Microsoft.VisualStudio.Modeling.Store store, global::Microsoft.VisualStudio.Modeling.RoleAssignment[] roleAssignments, global::Microsoft.VisualStudio.Modeling.PropertyAssignment[] propertyAssignments)
-			: base(store == null ? (global::Microsoft.VisualStudio.Modeling.Partition)null : store.DefaultPartitionForClass(global::Synedor.PDE.LanguageDSL.MappingRelationshipShapeClassReferencesTarget.DomainClassId), roleAssignments, propertyAssignments)
+			: base(store == null ? null : store.DefaultPartitionForClass(global::Synedor.PDE.LanguageDSL.MappingRelationshipShapeClassReferencesTarget.DomainClassId), roleAssignments, propertyAssignments)
 		{
 		}
 		/// <summary>
@@ -182,8 +182,7 @@ namespace Synedor.PDE.LanguageDSL
 			// created, so null is returned rather than an error.
 			if (links.Count == 0)
 			{
-				// The explicit cast only gives the null literal the method's return type.
-				return (global::Synedor.PDE.LanguageDSL.MappingRelationshipShapeClassReferencesTarget)null;
+				return null;
 			}
 			// Only the first link is returned; under the declared multiplicity it is the only one.
 			return links[0];

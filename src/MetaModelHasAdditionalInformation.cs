@@ -261,7 +261,7 @@ namespace Synedor.PDE.LanguageDSL
 			foreach(global::Synedor.PDE.LanguageDSL.MetaModelHasAdditionalInformation item in links)
 			{
 				// target.Equals is called on target, not on the link's end, so a null target
-				// throws NullReferenceException even when source has no links, as the loop is
+				// throws NullReferenceException only when source has links, as the loop is
 				// entered only if links exist; with no links the result is simply empty.
 				if (target.Equals(item.AdditionalInformation))
 				{

@@ -93,7 +93,7 @@ namespace Synedor.PDE.LanguageDSL
 			// An empty list yields null rather than an exception, so callers must handle a
 			// MetaModel that has no View yet, for example one still being built inside a
 			// transaction.
-			return (linksToView.Count == 0? null: (global::Synedor.PDE.LanguageDSL.MetaModelHasView)linksToView[0]);
+			return (linksToView.Count == 0? null: linksToView[0]);
 		}
 
 		/// <summary>
@@ -110,7 +110,7 @@ namespace Synedor.PDE.LanguageDSL
 			System.Diagnostics.Debug.Assert(linksToView.Count <= 1, "Multiplicity of View not obeyed.");
 			
 			// Returns null for a View that is not yet embedded under a MetaModel.
-			return (linksToView.Count == 0? null: (global::Synedor.PDE.LanguageDSL.MetaModelHasView)linksToView[0]);
+			return (linksToView.Count == 0? null: linksToView[0]);
 		}
 
 		/// <summary>

@@ -399,8 +399,8 @@ namespace Synedor.PDE.LanguageDSL
 		/// <summary>
 		/// The returned name is the type name plus the lowest integer suffix, starting at 1, that
 		/// no named element of that class already uses. Example: with "X1" and "X3" present, the
-		/// result is "X2". With none present, it is "X1". Only elements of exactly this class id
-		/// are compared, and the comparison is case-sensitive.
+		/// result is "X2". With none present, it is "X1". Only elements of this class id or a class
+		/// derived from it are compared, and the comparison is case-sensitive.
 		/// </summary>
 		public static string GetUniqueName(Store store, Guid domainClassId)
 		{
@@ -623,17 +623,17 @@ namespace Synedor.PDE.LanguageDSL
 					foreach (ModelElement eachCandidate in newElements)
 					{
 						DomainType domainType = eachCandidate as DomainType;
-						bool allowInclude = false;
+						bool alreadyListed = false;
 						// A store-wide type is skipped if a type with the same Name and Namespace
 						// is already listed. Types from the metamodel therefore take precedence
 						// over duplicates found elsewhere in the store.
 						foreach (DomainType dt in result)
 							if (dt.Name == domainType.Name && dt.Namespace == domainType.Namespace)
 							{
-								allowInclude = true;
+								alreadyListed = true;
 								break;
 							}
-						if (!allowInclude)
+						if (!alreadyListed)
 							result.Add(domainType);
 					}
 				}

@@ -244,7 +244,7 @@ namespace Synedor.PDE.LanguageDSL
 			foreach (SerializationClassHasProperties link in links)
 			{
 				// The comparison calls target.Equals, so a null target throws
-				// NullReferenceException even if the source has no links. A null source is passed
+				// NullReferenceException once the source has any link. A null source is passed
 				// to GetElementLinks unchecked.
 				if (target.Equals(link.SerializedDomainProperty))
 				{

@@ -125,8 +125,7 @@ namespace Synedor.PDE.LanguageDSL
 				// A null element is rejected before any field is touched, for reads as well as
 				// writes.
 				if(element == null) throw new global::System.ArgumentNullException("element");
-                string result = element.serializationNamePropertyStorage;
-    			return result;
+				return element.serializationNamePropertyStorage;
           		}
 
 			/// <summary>
@@ -240,8 +239,7 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				// Rejects a null element before any read.
 				if(element == null) throw new global::System.ArgumentNullException("element");
-                global::Synedor.PDE.LanguageDSL.SerializationRepresentationType result = element.serializationRepresentationTypePropertyStorage;
-    			return result;
+				return element.serializationRepresentationTypePropertyStorage;
           		}
 
 			/// <summary>
@@ -349,8 +347,7 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				// Rejects a null element.
 				if(element == null) throw new global::System.ArgumentNullException("element");
-                global::Synedor.PDE.LanguageDSL.TrackingEnum result = element.isSerializationNameTrackingPropertyStorage;
-    			return result;
+				return element.isSerializationNameTrackingPropertyStorage;
           		}
 
 			/// <summary>
@@ -452,8 +449,7 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				// Rejects a null element.
 				if(element == null) throw new global::System.ArgumentNullException("element");
-                bool result = element.omitPropertyPropertyStorage;
-    			return result;
+				return element.omitPropertyPropertyStorage;
           		}
 
 			/// <summary>

@@ -122,8 +122,7 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				// Rejects a null element.
 				if(element == null) throw new global::System.ArgumentNullException("element");
-                string result = element.namePropertyStorage;
-    			return result;
+				return element.namePropertyStorage;
           		}
 
 			/// <summary>
@@ -233,8 +232,7 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				// Rejects a null element.
 				if(element == null) throw new global::System.ArgumentNullException("element");
-                string result = element.serializationNamePropertyStorage;
-    			return result;
+				return element.serializationNamePropertyStorage;
           		}
 
 			/// <summary>
@@ -336,8 +334,7 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				// Rejects a null element.
 				if(element == null) throw new global::System.ArgumentNullException("element");
-                bool result = element.omitIdPropertyPropertyStorage;
-    			return result;
+				return element.omitIdPropertyPropertyStorage;
           		}
 
 			/// <summary>

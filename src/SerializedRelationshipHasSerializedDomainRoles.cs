@@ -21,7 +21,7 @@ namespace Synedor.PDE.LanguageDSL
 		/// SerializedRelationshipHasSerializedDomainRoles domain relationship constructor.
 		/// </summary>
 		public SerializedRelationshipHasSerializedDomainRoles(global::Synedor.PDE.LanguageDSL.SerializedRelationship source, global::Synedor.PDE.LanguageDSL.SerializedDomainRole target)
-			: base((source != null) ? ((global::Microsoft.VisualStudio.Modeling.ModelElement)source).Partition :  null, new global::Microsoft.VisualStudio.Modeling.RoleAssignment[] { new global::Microsoft.VisualStudio.Modeling.RoleAssignment(global::Synedor.PDE.LanguageDSL.SerializedRelationshipHasSerializedDomainRoles.SerializedRelationshipDomainRoleId, (global::Microsoft.VisualStudio.Modeling.ModelElement)source), new global::Microsoft.VisualStudio.Modeling.RoleAssignment(global::Synedor.PDE.LanguageDSL.SerializedRelationshipHasSerializedDomainRoles.SerializedDomainRoleDomainRoleId, (global::Microsoft.VisualStudio.Modeling.ModelElement)target) }, null)
+			: base((source != null) ? source.Partition :  null, new global::Microsoft.VisualStudio.Modeling.RoleAssignment[] { new global::Microsoft.VisualStudio.Modeling.RoleAssignment(global::Synedor.PDE.LanguageDSL.SerializedRelationshipHasSerializedDomainRoles.SerializedRelationshipDomainRoleId, source), new global::Microsoft.VisualStudio.Modeling.RoleAssignment(global::Synedor.PDE.LanguageDSL.SerializedRelationshipHasSerializedDomainRoles.SerializedDomainRoleDomainRoleId, target) }, null)
 		{
 		}
 				
@@ -211,7 +211,7 @@ namespace Synedor.PDE.LanguageDSL
 			}
 			else
 			{
-				return (global::Synedor.PDE.LanguageDSL.SerializedRelationshipHasSerializedDomainRoles)links[0];
+				return links[0];
 			}
 		}
 		#endregion

@@ -211,7 +211,7 @@ namespace Synedor.PDE.LanguageDSL
 		[global::System.Diagnostics.DebuggerStepThrough]
 		public static global::System.Collections.ObjectModel.ReadOnlyCollection<global::Synedor.PDE.LanguageDSL.ShapeRelationshipNodeReferencesRelationshipShapeClass> GetLinks(global::Synedor.PDE.LanguageDSL.ShapeRelationshipNode source, global::Synedor.PDE.LanguageDSL.RelationshipShapeClass target)
 		{
-			// Same filtering as the first GetLinks. The result is a new read-only list with zero
+			// Links from source are filtered by target. The result is a new read-only list with zero
 			// or one links under the declared multiplicities, and never null.
 			global::System.Collections.Generic.List<global::Synedor.PDE.LanguageDSL.ShapeRelationshipNodeReferencesRelationshipShapeClass> filteredLinks = new global::System.Collections.Generic.List<global::Synedor.PDE.LanguageDSL.ShapeRelationshipNodeReferencesRelationshipShapeClass>();
 			global::System.Collections.Generic.IList<global::Synedor.PDE.LanguageDSL.ShapeRelationshipNodeReferencesRelationshipShapeClass> links = global::Microsoft.VisualStudio.Modeling.DomainRoleInfo.GetElementLinks<global::Synedor.PDE.LanguageDSL.ShapeRelationshipNodeReferencesRelationshipShapeClass>(source, global::Synedor.PDE.LanguageDSL.ShapeRelationshipNodeReferencesRelationshipShapeClass.ShapeRelationshipNodeDomainRoleId);

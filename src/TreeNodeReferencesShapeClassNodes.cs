@@ -193,12 +193,12 @@ namespace Synedor.PDE.LanguageDSL
 		{
 			// Each ShapeClassNode has at most one TreeNode, because the target role is One and the
 			// source role is ZeroMany, so at most one link is expected here.
-			global::System.Collections.Generic.IList<global::Synedor.PDE.LanguageDSL.TreeNodeReferencesShapeClassNodes> linksToTargets = DomainRoleInfo.GetElementLinks<global::Synedor.PDE.LanguageDSL.TreeNodeReferencesShapeClassNodes>(shapeClassNodeInstance, ShapeClassNodeDomainRoleId);
+			global::System.Collections.Generic.IList<global::Synedor.PDE.LanguageDSL.TreeNodeReferencesShapeClassNodes> linksToSources = DomainRoleInfo.GetElementLinks<global::Synedor.PDE.LanguageDSL.TreeNodeReferencesShapeClassNodes>(shapeClassNodeInstance, ShapeClassNodeDomainRoleId);
 			// As with the other link lookups, duplicates are reported only in Debug builds;
 			// otherwise the first link wins.
-			Debug.Assert(linksToTargets.Count <= 1, "Multiplicity of ShapeClassNode not obeyed.");
+			Debug.Assert(linksToSources.Count <= 1, "Multiplicity of ShapeClassNode not obeyed.");
 			// Null means the ShapeClassNode is not referenced by any TreeNode yet.
-			return linksToTargets.Count == 0 ? null: linksToTargets[0];
+			return linksToSources.Count == 0 ? null: linksToSources[0];
 		}
 
 		/// <summary>

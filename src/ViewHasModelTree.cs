@@ -195,7 +195,7 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				return null;
 			}
-			return (global::Synedor.PDE.LanguageDSL.ViewHasModelTree)links[0];
+			return links[0];
 		}
 		/// <summary>
 		/// Returns a ViewHasModelTree instance for the specified modelTree instance.
@@ -210,7 +210,7 @@ namespace Synedor.PDE.LanguageDSL
 			{
 				return null;
 			}
-			return (global::Synedor.PDE.LanguageDSL.ViewHasModelTree)links[0];
+			return links[0];
 		}
 		/// <summary>
 		/// Returns the existing ViewHasModelTree links connecting the source and target.
