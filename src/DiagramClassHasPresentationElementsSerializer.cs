@@ -181,7 +181,7 @@ namespace Synedor.PDE.LanguageDSL
 					// which may be a subclass of PresentationElementClass, not by the class used
 					// to create it.
 					DomainClassXmlSerializer targetRolePlayerEntrySerializer = serializationContext.Directory.GetSerializer(targetRolePlayer.GetDomainClass().Id);
-					Debug.Assert(targetRolePlayerEntrySerializer != null, "Cannot find serializer for " + ((DomainObjectInfo)(targetRolePlayer.GetDomainClass())).Name + "!");
+					Debug.Assert(targetRolePlayerEntrySerializer != null, "Cannot find serializer for " + targetRolePlayer.GetDomainClass().Name + "!");
 					targetRolePlayerEntrySerializer.Read(serializationContext, targetRolePlayer, reader);
 					// Only the first matching element becomes the target; any later children are
 					// left for the caller's loop.
@@ -295,7 +295,7 @@ namespace Synedor.PDE.LanguageDSL
 						// DiagramClassHasPresentationElementsSerializer so that its protected
 						// CreateInstance can be called.
 						DiagramClassHasPresentationElementsSerializer serializer = serializationContext.Directory.GetSerializer(domainClass.Id) as DiagramClassHasPresentationElementsSerializer;
-						Debug.Assert(serializer != null, "Cannot find serializer for " + ((DomainObjectInfo)(domainClass)).Name + "!");
+						Debug.Assert(serializer != null, "Cannot find serializer for " + domainClass.Name + "!");
 						newElement = serializer.CreateInstance(serializationContext, reader, partition);
 					}
 				}
@@ -439,7 +439,7 @@ namespace Synedor.PDE.LanguageDSL
 					if (this.derivedClassMonikers.TryGetValue(name, out domainClass) && domainClass != null)
 					{
 						DiagramClassHasPresentationElementsSerializer serializer = serializationContext.Directory.GetSerializer(domainClass.Id) as DiagramClassHasPresentationElementsSerializer;
-						Debug.Assert(serializer != null, "Cannot find serializer for " + ((DomainObjectInfo)(domainClass)).Name + "!");
+						Debug.Assert(serializer != null, "Cannot find serializer for " + domainClass.Name + "!");
 						newMoniker = serializer.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
 					}
 				}
@@ -624,7 +624,7 @@ namespace Synedor.PDE.LanguageDSL
 			// This fails if PresentationElementClass is null, so every written link must already
 			// have a target.
 			DomainClassXmlSerializer targetRolePlayerSerializer = serializationContext.Directory.GetSerializer(targetRolePlayer.GetDomainClass().Id);
-			Debug.Assert(targetRolePlayerSerializer != null, "Cannot find serializer for " + ((DomainObjectInfo)(targetRolePlayer.GetDomainClass())).Name + "!");
+			Debug.Assert(targetRolePlayerSerializer != null, "Cannot find serializer for " + targetRolePlayer.GetDomainClass().Name + "!");
 			// The target role player is written nested inside the link and before the other
 			// elements, in the order ReadTargetRolePlayer expects when reading.
 			targetRolePlayerSerializer.Write(serializationContext, targetRolePlayer, writer);

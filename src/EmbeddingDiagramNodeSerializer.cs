@@ -398,13 +398,13 @@ namespace Synedor.PDE.LanguageDSL
 			// Create table of derived class information
 			global::Microsoft.VisualStudio.Modeling.DomainClassInfo domainClass = domainDataDirectory.GetDomainClass(global::Synedor.PDE.LanguageDSL.EmbeddingDiagramNodeBase.DomainClassId);
 			global::System.Diagnostics.Debug.Assert(domainClass != null, "Cannot find DomainClassInfo for ModelRoot!");
-			global::System.Collections.ObjectModel.ReadOnlyCollection<global::Microsoft.VisualStudio.Modeling.DomainClassInfo> derivedClasses = domainClass.AllDescendants;
-			if (derivedClasses != null)
+			global::System.Collections.ObjectModel.ReadOnlyCollection<global::Microsoft.VisualStudio.Modeling.DomainClassInfo> descendants = domainClass.AllDescendants;
+			if (descendants != null)
 			{
 				// For derived classes, add entries into the hashtable for
 				// the domain relationship mapping the Xml Tag to our
 				// DomainRelationshipInfo.
-				foreach (global::Microsoft.VisualStudio.Modeling.DomainClassInfo childClass in derivedClasses)
+				foreach (global::Microsoft.VisualStudio.Modeling.DomainClassInfo childClass in descendants)
 				{
 					System.Type classType = childClass.ImplementationClass;
 					// Derived classes should not be abstract, but we'll be defensive and check anyway
@@ -560,13 +560,13 @@ namespace Synedor.PDE.LanguageDSL
 			// Create table of derived class information
 			global::Microsoft.VisualStudio.Modeling.DomainClassInfo domainClass = domainDataDirectory.GetDomainClass(global::Synedor.PDE.LanguageDSL.EmbeddingDiagramNodeBase.DomainClassId);
 			global::System.Diagnostics.Debug.Assert(domainClass != null, "Cannot find DomainClassInfo for ModelRoot!");
-			global::System.Collections.ObjectModel.ReadOnlyCollection<global::Microsoft.VisualStudio.Modeling.DomainClassInfo> derivedClasses = domainClass.AllDescendants;
-			if (derivedClasses != null)
+			global::System.Collections.ObjectModel.ReadOnlyCollection<global::Microsoft.VisualStudio.Modeling.DomainClassInfo> descendants = domainClass.AllDescendants;
+			if (descendants != null)
 			{
 				// For derived classes, add entries into the hashtable for
 				// the domain relationship mapping the Xml Tag to our
 				// DomainRelationshipInfo.
-				foreach (global::Microsoft.VisualStudio.Modeling.DomainClassInfo childClass in derivedClasses)
+				foreach (global::Microsoft.VisualStudio.Modeling.DomainClassInfo childClass in descendants)
 				{
 					global::Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer childSerializer = serializationContext.Directory.GetSerializer(childClass.Id);
 					if (childSerializer != null)

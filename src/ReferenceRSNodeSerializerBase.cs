@@ -485,8 +485,8 @@ namespace Synedor.PDE.LanguageDSL
 					{
 						// A serializer for a derived class must itself derive from this base,
 						// because the call below uses its CreateInstance.
-						global::Synedor.PDE.LanguageDSL.ReferenceRSNodeSerializerBase derivedSerializer = serializationContext.Directory.GetSerializer(((global::Microsoft.VisualStudio.Modeling.DomainObjectInfo)(derivedClass)).Id) as global::Synedor.PDE.LanguageDSL.ReferenceRSNodeSerializerBase;
-						global::System.Diagnostics.Debug.Assert(!(derivedSerializer == null), "Cannot find serializer for " + ((global::Microsoft.VisualStudio.Modeling.DomainObjectInfo)(derivedClass)).Name + "!");
+						global::Synedor.PDE.LanguageDSL.ReferenceRSNodeSerializerBase derivedSerializer = serializationContext.Directory.GetSerializer(derivedClass.Id) as global::Synedor.PDE.LanguageDSL.ReferenceRSNodeSerializerBase;
+						global::System.Diagnostics.Debug.Assert(!(derivedSerializer == null), "Cannot find serializer for " + derivedClass.Name + "!");
 						rtn = derivedSerializer.CreateInstance(serializationContext, reader, partition);
 					}
 				}
@@ -635,8 +635,8 @@ namespace Synedor.PDE.LanguageDSL
 					{
 						// A derived serializer must share this base so that its
 						// CreateMonikerInstance uses the same Id-based key.
-						global::Synedor.PDE.LanguageDSL.ReferenceRSNodeSerializerBase derivedSerializer = serializationContext.Directory.GetSerializer(((global::Microsoft.VisualStudio.Modeling.DomainObjectInfo)(derivedClass)).Id) as global::Synedor.PDE.LanguageDSL.ReferenceRSNodeSerializerBase;
-						global::System.Diagnostics.Debug.Assert(!(derivedSerializer == null), "Cannot find serializer for " + ((global::Microsoft.VisualStudio.Modeling.DomainObjectInfo)(derivedClass)).Name + "!");
+						global::Synedor.PDE.LanguageDSL.ReferenceRSNodeSerializerBase derivedSerializer = serializationContext.Directory.GetSerializer(derivedClass.Id) as global::Synedor.PDE.LanguageDSL.ReferenceRSNodeSerializerBase;
+						global::System.Diagnostics.Debug.Assert(!(derivedSerializer == null), "Cannot find serializer for " + derivedClass.Name + "!");
 						rtn = derivedSerializer.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
 					}
 				}
@@ -905,8 +905,8 @@ namespace Synedor.PDE.LanguageDSL
 			if (!serializationContext.Result.Failed && linkToRelationship != null)
 			{
 				writer.WriteStartElement("referenceRelationship");
-				global::Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializerForInstance = serializationContext.Directory.GetSerializer(((global::Microsoft.VisualStudio.Modeling.DomainObjectInfo)(linkToRelationship.GetDomainClass())).Id);
-				global::System.Diagnostics.Debug.Assert(!(serializerForInstance == null), "Cannot find serializer for " + ((global::Microsoft.VisualStudio.Modeling.DomainObjectInfo)(linkToRelationship.GetDomainClass())).Name + "!");
+				global::Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializerForInstance = serializationContext.Directory.GetSerializer(linkToRelationship.GetDomainClass().Id);
+				global::System.Diagnostics.Debug.Assert(!(serializerForInstance == null), "Cannot find serializer for " + linkToRelationship.GetDomainClass().Name + "!");
 				// The link is written by its own serializer, chosen by the link's actual class, so
 				// derived link types keep their extra data.
 				serializerForInstance.Write(serializationContext, linkToRelationship, writer);
@@ -917,8 +917,8 @@ namespace Synedor.PDE.LanguageDSL
 			if (!serializationContext.Result.Failed && linkToNode != null)
 			{
 				writer.WriteStartElement("referenceNode");
-				global::Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializerForInstance = serializationContext.Directory.GetSerializer(((global::Microsoft.VisualStudio.Modeling.DomainObjectInfo)(linkToNode.GetDomainClass())).Id);
-				global::System.Diagnostics.Debug.Assert(!(serializerForInstance == null), "Cannot find serializer for " + ((global::Microsoft.VisualStudio.Modeling.DomainObjectInfo)(linkToNode.GetDomainClass())).Name + "!");
+				global::Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializerForInstance = serializationContext.Directory.GetSerializer(linkToNode.GetDomainClass().Id);
+				global::System.Diagnostics.Debug.Assert(!(serializerForInstance == null), "Cannot find serializer for " + linkToNode.GetDomainClass().Name + "!");
 				serializerForInstance.Write(serializationContext, linkToNode, writer);
 				writer.WriteEndElement();
 			} // Node
@@ -937,8 +937,8 @@ namespace Synedor.PDE.LanguageDSL
 					{
 						break;
 					}
-					global::Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializerForInstance = serializationContext.Directory.GetSerializer(((global::Microsoft.VisualStudio.Modeling.DomainObjectInfo)(linkToShapeRelationshipNode.GetDomainClass())).Id);
-					global::System.Diagnostics.Debug.Assert(!(serializerForInstance == null), "Cannot find serializer for " + ((global::Microsoft.VisualStudio.Modeling.DomainObjectInfo)(linkToShapeRelationshipNode.GetDomainClass())).Name + "!");
+					global::Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializerForInstance = serializationContext.Directory.GetSerializer(linkToShapeRelationshipNode.GetDomainClass().Id);
+					global::System.Diagnostics.Debug.Assert(!(serializerForInstance == null), "Cannot find serializer for " + linkToShapeRelationshipNode.GetDomainClass().Name + "!");
 					serializerForInstance.Write(serializationContext, linkToShapeRelationshipNode, writer);
 				}
 				writer.WriteEndElement();

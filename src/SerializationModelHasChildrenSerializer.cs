@@ -257,7 +257,7 @@ namespace Synedor.PDE.LanguageDSL
                     if (this.derivedClasses == null) this.ConstructDerivedClassesLookupTable(serializationContext, partition.DomainDataDirectory);
                     Debug.Assert(this.derivedClasses != null);
                     DomainClassInfo derivedClassInfo;
-                    if (this.derivedClasses.TryGetValue(tagName, out derivedClassInfo) && derivedClassInfo != (DomainClassInfo)null)
+                    if (this.derivedClasses.TryGetValue(tagName, out derivedClassInfo) && derivedClassInfo != null)
                     {
                         // The matched subclass's own serializer creates the instance so it gets
                         // its own type; that serializer must derive from this class or the cast
@@ -331,7 +331,7 @@ namespace Synedor.PDE.LanguageDSL
             // tag check.
             this.derivedClasses = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
             DomainClassInfo domainClass = domainDataDirectory.GetDomainClass(SerializationModelHasChildren.DomainClassId);
-            Debug.Assert(domainClass != (DomainClassInfo)null, "Cannot find DomainClassInfo for ModelRoot!");
+            Debug.Assert(domainClass != null, "Cannot find DomainClassInfo for ModelRoot!");
             ReadOnlyCollection<DomainClassInfo> allDescendants = domainClass.AllDescendants;
             if (allDescendants != null)
             {
@@ -397,7 +397,7 @@ namespace Synedor.PDE.LanguageDSL
                     if (this.derivedClassMonikers == null) this.ConstructDerivedClassMonikersLookupTable(serializationContext, partition.DomainDataDirectory);
                     Debug.Assert(this.derivedClassMonikers != null);
                     DomainClassInfo derivedClassInfo;
-                    if (this.derivedClassMonikers.TryGetValue(tagName, out derivedClassInfo) && derivedClassInfo != (DomainClassInfo)null)
+                    if (this.derivedClassMonikers.TryGetValue(tagName, out derivedClassInfo) && derivedClassInfo != null)
                     {
                         SerializationModelHasChildrenSerializer derivedSerializer = serializationContext.Directory.GetSerializer(derivedClassInfo.Id) as SerializationModelHasChildrenSerializer;
                         Debug.Assert(derivedSerializer != null, "Cannot find serializer for " + derivedClassInfo.Name + "!");
@@ -469,7 +469,7 @@ namespace Synedor.PDE.LanguageDSL
             Debug.Assert(this.derivedClassMonikers == null);
             this.derivedClassMonikers = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
             DomainClassInfo domainClass = domainDataDirectory.GetDomainClass(SerializationModelHasChildren.DomainClassId);
-            Debug.Assert(domainClass != (DomainClassInfo)null, "Cannot find DomainClassInfo for ModelRoot!");
+            Debug.Assert(domainClass != null, "Cannot find DomainClassInfo for ModelRoot!");
             ReadOnlyCollection<DomainClassInfo> allDescendants = domainClass.AllDescendants;
             if (allDescendants != null)
             {
